@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+
+namespace App.NorbeRex
+{
+    public class AppLog
+    {
+        protected string strFileDir = string.Empty;
+        protected string m_logFileName = string.Empty;
+        private string data = string.Empty;
+        private static AppLog _commonLog;
+        private readonly static object divisionlocker = new object();
+
+        /// <summary>
+        /// The name argument counts only on the first call. Once the shared instance exists, later
+        /// names are ignored, and its file name stays fixed to the day of creation until SaveToLog
+        /// switches it.
+        /// </summary>
+        public static AppLog Instance(string sFileName = "")
+        {
+            if (_commonLog == null)
+            {
+                if(sFileName == String.Empty)
+                {
+                    _commonLog = new AppLog();
+                }
+                else
+                {
+                    _commonLog = new AppLog(sFileName);
+                }
+            }
+            return _commonLog;
+        }
+
+        /// <summary>
+        /// Builds "&lt;base&gt;Logs\yyyyMMdd.log", for example "Logs\20240105.log", and creates it
+        /// empty. The Logs directory has to exist already, because no directory is created here.
+        /// </summary>
+        public AppLog()
+        {
+            //文件路徑
+            strFileDir = AppDomain.CurrentDomain.BaseDirectory + "Logs";
+
+            //生成檔名
+            m_logFileName = String.Format(@"{0}\{1}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"));
+
+            //如果檔案不存在
+            if (!File.Exists(m_logFileName))
+            {
+                //创建文件
+                FileStream stream = new FileStream(m_logFileName, FileMode.OpenOrCreate);
+                //文件流关闭
+                stream.Close();
+            }
+        }
+        //Ex:SaveToLog 紀錄程式運行狀態
+        public AppLog(string sFileName)
+        {
+            //文件路徑
+            strFileDir = AppDomain.CurrentDomain.BaseDirectory + "Logs";
+
+            //生成檔名
+            m_logFileName = String.Format(@"{0}\{1}_{2}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"), sFileName);
+
+            //如果檔案不存在
+            if (!File.Exists(m_logFileName))
+            {
+                //创建文件
+                FileStream stream = new FileStream(m_logFileName, FileMode.OpenOrCreate);
+                //文件流关闭
+                stream.Close();
+            }
+        }
+        /// <summary>
+        /// The stored file name stays the bare name, while the file created here carries a
+        /// "yyyyMMdd_" prefix. The creation stream is never closed, so the file can stay locked
+        /// until it is collected.
+        /// </summary>
+        public AppLog(string DirSrc,string sFileName)
+        {
+            //文件路徑
+            strFileDir = DirSrc;
+
+            //生成檔名
+            m_logFileName = sFileName;
+
+            //如果檔案不存在
+            if (!File.Exists(String.Format(@"{0}\{1}_{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_logFileName)))
+            {
+                //创建文件
+                File.Create(String.Format(@"{0}\{1}_{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_logFileName));
+            }
+        }
+
+        /// <summary>  
+        /// Log存檔
+        /// </summary>  
+        /// <param name="Msg">訊息</param>  
+        public void SaveToLog(String Msg)
+        {
+            // Rolls the target back to the dated default file once today's default file is
+            // missing, so a log opened with a suffix or on an earlier day switches to
+            // "yyyyMMdd.log" under the same directory.
+            if (!File.Exists(String.Format(@"{0}\{1}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"))))
+            {
+                //生成檔名
+                m_logFileName = String.Format(@"{0}\{1}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"));
+            }
+            // Only the append is serialized. The file-name choice above runs outside the lock, and
+            // the lock is static, so it covers every instance in this process but not other
+            // processes.
+            lock (divisionlocker)
+            {
+                // Each line is stamped to the millisecond, for example "[2024-01-05 09:03:07:042]
+                // message".
+                String strMsg = String.Format("[{0}] {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"), Msg);
+
+                //寫入資料追加
+                File.AppendAllText(m_logFileName, strMsg + Environment.NewLine);
+            }
+        }
+    }
+}
