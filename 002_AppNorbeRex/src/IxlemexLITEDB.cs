@@ -61,6 +61,7 @@ namespace App.NorbeRex
         public DBFileEnum sqliteEnum { get; set; } = DBFileEnum.Saleldb;
         public IxlemexLITEDB()
         {
+            CreateConnector();
         }
         public IxlemexLITEDB(DBFileEnum _sqlenum, bool _Tran = false)
         {

@@ -8,13 +8,14 @@ using System.IO.Compression;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Forms;
+using App.NorbeRex;
 
 namespace DorbeRa
 {
     public partial class Form1 : Form
     {
         public string AppDir { get; set; } = AppDomain.CurrentDomain.BaseDirectory ?? "";
-        private CommonLog cLog { get; set; }
+        private AppLog cLog { get; set; }
         public string sCheckProcessName { get; set; }
         string strDir { get; set; }
         string downFullName { get; set; }
@@ -30,7 +31,7 @@ namespace DorbeRa
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            cLog = new CommonLog("update");
+            cLog = new AppLog("update");
             Task.Factory.StartNew(() =>
             {
                 this.Invoke(new Action(() => 
