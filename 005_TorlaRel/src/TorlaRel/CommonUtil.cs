@@ -1,6 +1,5 @@
 using App.RalriTec;
 using App.GaltaFen;
-using App.IxlemexSocket;
 using Microsoft.Web.WebView2.WinForms;
 using System;
 using System.Collections.Generic;

@@ -76,11 +76,11 @@ namespace TorlaRel
             AreaDetail = _areaDetail;
             articleList = _articleList;
 
-            // Only the sale type takes the apartment layout. Every other sale type goes to the
+            // Only SaleAPT takes the apartment layout. Every other sale type goes to the
             // villa export, which also saves cached details in batches during the loop.
             switch (enumSale)
             {
-                case EnumSaleType.매매:
+                case EnumSaleType.SaleAPT:
                     AptExcelCreate();
                     break;
 

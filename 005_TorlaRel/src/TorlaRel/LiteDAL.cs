@@ -24,7 +24,7 @@ namespace TorlaRel
             DataTable liteData = new DataTable();
             StringBuilder SQL = new StringBuilder();
 
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexArea))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Arealdb))
             {
                 SQL.Append("SELECT areacd AS VALUE, areanm AS TEXT, map_y_crdn, map_x_crdn FROM tb_area ");
 
@@ -340,9 +340,9 @@ namespace TorlaRel
             int iTmp = 0;
 
             StringBuilder SQL = new StringBuilder();
-            SQL.Append("UPDATE tbarticleMain SET ArticleData='" + SqlText(articleData) + "', ArticleDetailData='" + SqlText(JsonConvert.SerializeObject(artiDetailData)) + "' WHERE ArticleNo='" + SqlText(articleNo) + "';");
+            SQL.Append("UPDATE tbarticleMain SET SaleGubun='" + SqlText(saleType) + "', ArticleData='" + SqlText(articleData) + "', ArticleDetailData='" + SqlText(JsonConvert.SerializeObject(artiDetailData)) + "' WHERE ArticleNo='" + SqlText(articleNo) + "';");
 
-            if (favoriType == FavoriType.Delete)
+            if (favoriType == FavoriType.DEL)
             {
                 SQL.Append(" DELETE FROM tbFavoritor WHERE ArticleNo='" + SqlText(articleNo) + "';");
             }
@@ -433,7 +433,7 @@ namespace TorlaRel
                 }
             }
 
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteDatabase.ProCommandText = SQL.ToString();
                 liteDatabase.ExcuteCommand();
@@ -459,7 +459,7 @@ namespace TorlaRel
                 }
             }
 
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteDatabase.ProCommandText = SQL.ToString();
                 liteDatabase.ExcuteCommand();
@@ -472,7 +472,7 @@ namespace TorlaRel
 
             for (int i = 0; i < articleData.Count; i++)
             {
-                using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+                using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
                 {
                     DBQuery.ProCommandText = "SELECT ho FROM tbSaleDataDetailAddr \r\n" +
                                                                      "\t\t\t\t\t\t\t\t\t\t\tWHERE areacd='" + SqlText(strAreaCD) + "' \r\n" +
@@ -499,7 +499,7 @@ namespace TorlaRel
         {
             string result = string.Empty;
 
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 DBQuery.ProCommandText = "SELECT ho FROM tbSaleDataDetailAddr \r\n" +
                                                                  "\t\t\t\t\t\t\t\t\t\t\tWHERE areacd='" + SqlText(strAreaCD) + "'\r\n" +
@@ -567,7 +567,7 @@ namespace TorlaRel
         {
             DataTable liteData = new DataTable();
 
-            using (IxlemexLITEDB liteDataBase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDataBase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
 
                 if (SaleType == string.Empty)
@@ -630,7 +630,7 @@ namespace TorlaRel
         {
             int iTmp = 0;
 
-            using (IxlemexLITEDB liteData = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteData = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteData.ProCommandText = sQuery;
                 iTmp = liteData.ExcuteCommand();
@@ -647,7 +647,7 @@ namespace TorlaRel
         {
             DataTable dResult = new DataTable();
 
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 DBQuery.ProCommandText = "SELECT * FROM FavoriList ORDER BY FavoriOrder";
                 dResult = DBQuery.DTCommand();
@@ -660,7 +660,7 @@ namespace TorlaRel
         {
             int iResult = 0;
 
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 DBQuery.ProCommandType = CommandType.Text;
                 DBQuery.ProCommandText = string.Format("UPDATE FavoriList SET FavoriOrder='{0}' WHERE FavoriSeq='{1}'; \r\n" +
@@ -680,7 +680,7 @@ namespace TorlaRel
         {
             int iResult = 0;
 
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 if (dicData["SEQ"] == "0")
                 {
@@ -712,7 +712,7 @@ namespace TorlaRel
         {
             int iResult = 0;
 
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 DBQuery.ProCommandText = "DELETE FROM FavoriList WHERE FavoriSeq='" + SqlText(strSeq) + "';";
                 iResult = DBQuery.ExcuteCommand();
@@ -727,7 +727,7 @@ namespace TorlaRel
         {
             DataTable dResult = new DataTable();
 
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteDatabase.ProCommandText = "SELECT AbbrAddress, DisplayName, Address FROM FavoriPlace;";
                 dResult = liteDatabase.DTCommand();
@@ -740,7 +740,7 @@ namespace TorlaRel
         {
             int iResult = 0;
 
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 if(sType == "0")
                 {
@@ -767,7 +767,7 @@ namespace TorlaRel
         public Dictionary<string, string> GetUserAutoLogin()
         {
             Dictionary<string, string> result = new Dictionary<string, string>();
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 DBQuery.ProCommandText = "SELECT * FROM usdconfig";
                 result = DBQuery.ExecuteDicReader();
@@ -777,7 +777,7 @@ namespace TorlaRel
 
         public void SetUserAutoLogin(Dictionary<string, string> dicUser)
         {
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteDatabase.ProCommandText = "DELETE FROM usdconfig;INSERT INTO usdconfig (UserID, Password, IsRememberID, IsAutoLogin) VALUES (@UID, @PWS, @ISREMID, @ISAUTOLOGIN);";
                 liteDatabase.AddParam(dicUser);
@@ -787,7 +787,7 @@ namespace TorlaRel
 
         public void SetUserAutoLoginDel()
         {
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteDatabase.ProCommandText = "DELETE FROM usdconfig";
                 liteDatabase.ExcuteCommand();
@@ -797,7 +797,7 @@ namespace TorlaRel
         public Dictionary<string, string> GetKBLoginInfo(string UserID)
         {
             Dictionary<string, string> result = new Dictionary<string, string>();
-            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB DBQuery = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 DBQuery.ProCommandText = "SELECT kbuserid, kbuserpw FROM usdkbdata WHERE userid = '" + SqlText(UserID) + "'";
                 result = DBQuery.ExecuteDicReader();
@@ -807,7 +807,7 @@ namespace TorlaRel
 
         public void SetKBLoginInfo(string UserID, string kbID, string kbPW)
         {
-            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.IxlemexConfig))
+            using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteDatabase.ProCommandText = "DELETE FROM usdkbdata;INSERT INTO usdkbdata (UserID, kbuserid, KBUserPW) VALUES ('" + SqlText(UserID) + "', '" + SqlText(kbID) + "', '" + SqlText(kbPW) + "');";
                 liteDatabase.ExcuteCommand();
