@@ -54,7 +54,7 @@ namespace App.GaltaFen
         /// These defaults hold only until PageSetting replaces them with the range controls' own
         /// values.
         /// </summary>
-        public EnumSaleType enumSaleType { get; set; } = EnumSaleType.매매;
+        public EnumSaleType enumSaleType { get; set; } = EnumSaleType.SaleAPT;
         public string sSalePriceMinValue { get; set; } = "0";
         public string sSalePriceMaxValue { get; set; } = "900000000";
         #endregion
@@ -75,16 +75,16 @@ namespace App.GaltaFen
 
             switch (enumSaleType)
             {
-                case EnumSaleType.매매:
+                case EnumSaleType.SaleAPT:
                     APTOptionSetting();
                     break;
-                case EnumSaleType.전월세:
+                case EnumSaleType.SaleVL:
                     VLOptionSetting();
                     break;
-                case EnumSaleType.원투룸:
+                case EnumSaleType.SaleRoom:
                     RoomOptionSetting();
                     break;
-                case EnumSaleType.오피스:
+                case EnumSaleType.SaleOffice:
                     LandOfficeOptionSetting();
                     break;
             }
@@ -284,7 +284,7 @@ namespace App.GaltaFen
                 return "900000000";
             else if (ktxtAreaMax.Text != this.sAreaMaxValue)
                 return Math.Truncate(double.Parse(ktxtAreaMax.Text) * 3.3058).ToString();
-            return Math.Round(double.Parse(ucArea.GetChoiceMaxData()) * 3.3058, 0).ToString();
+            return Math.Round(double.Parse(this.sAreaMaxValue) * 3.3058, 0).ToString();
         }
 
         public string GetAreaMax2()
@@ -447,7 +447,7 @@ namespace App.GaltaFen
 
             // The apartment layout has no maintenance fee row. btnInit_Click checks
             // ucManage.Visible, so that hidden control is not reset.
-            rdRoomOption.RoomOptionSetting(RageDataType.Room);
+            rdRoomOption.RoomOptionSetting(RageDataType.RoomType);
             lblManage.Visible = false;
             ucManage.Visible = false;
             ktxtManageMin.Visible = false;
@@ -482,7 +482,7 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":FASTSELL", Text = "급매" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":RENTHUG", Text = "세안고" });
 
-            rdRoomOption.RoomOptionSetting(RageDataType.Room);
+            rdRoomOption.RoomOptionSetting(RageDataType.RoomType);
         }
 
         /// <summary>
@@ -515,8 +515,8 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":PARKINGYN", Text = "주차가능" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":COMPLETION2UNDER", Text = "신축" });
 
-            // The room kind uses the FLR option set; the other layouts use Room or LL.
-            rdRoomOption.RoomOptionSetting(RageDataType.FLR);
+            // The room kind uses the Floor option set; the other layouts use RoomType or Loan.
+            rdRoomOption.RoomOptionSetting(RageDataType.Floor);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":MAINROAD", Text = "큰길가" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":STATION", Text = "역세권" });
 
-            rdRoomOption.RoomOptionSetting(RageDataType.LL);
+            rdRoomOption.RoomOptionSetting(RageDataType.Loan);
         }
 
         #endregion
@@ -556,7 +556,7 @@ namespace App.GaltaFen
         /// </summary>
         private void btnInit_Click(object sender, EventArgs e)
         {
-            if (enumSaleType == EnumSaleType.원투룸)
+            if (enumSaleType == EnumSaleType.SaleRoom)
             {
                 this.chkList.SetItemChecked(0, true);
                 this.chkList.SetItemChecked(1, true);
@@ -607,7 +607,7 @@ namespace App.GaltaFen
             // It re-attaches at the end.
             chk.ItemCheck -= new ItemCheckEventHandler(chk_ItemCheck);
 
-            if (chk.CheckedItems.Count == 0)
+            if (chk.CheckedItems.Count == 1 && e.Index != 0 && e.NewValue == CheckState.Unchecked)
             {
                 chk.SetItemChecked(0, true);
             }
@@ -626,7 +626,7 @@ namespace App.GaltaFen
             {
                 e.NewValue = CheckState.Checked;
             }
-            else if (e.Index != 0)
+            else if (e.Index != 0 && e.NewValue == CheckState.Checked)
             {
                 chk.SetItemChecked(0, false);
             }
@@ -899,7 +899,7 @@ namespace App.GaltaFen
             this.ucManage.Margin = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.ucManage.Name = "ucManage";
             this.ucManage.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
-            this.ucManage.rageDataType = App.RalriTec.RageDataType.Manage;
+            this.ucManage.rageDataType = App.RalriTec.RageDataType.ManagePrice;
             this.ucManage.RowCount = 1;
             this.ucManage.Size = new System.Drawing.Size(440, 46);
             this.ucManage.sMaxValue = "900000000";
@@ -916,7 +916,7 @@ namespace App.GaltaFen
             this.ucMonth.Margin = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.ucMonth.Name = "ucMonth";
             this.ucMonth.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
-            this.ucMonth.rageDataType = App.RalriTec.RageDataType.Month;
+            this.ucMonth.rageDataType = App.RalriTec.RageDataType.MonthPrice;
             this.ucMonth.RowCount = 2;
             this.ucMonth.Size = new System.Drawing.Size(438, 79);
             this.ucMonth.sMaxValue = "900000000";
@@ -933,7 +933,7 @@ namespace App.GaltaFen
             this.ucArea.Margin = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.ucArea.Name = "ucArea";
             this.ucArea.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
-            this.ucArea.rageDataType = App.RalriTec.RageDataType.Area;
+            this.ucArea.rageDataType = App.RalriTec.RageDataType.AreaNum;
             this.ucArea.RowCount = 2;
             this.ucArea.Size = new System.Drawing.Size(438, 79);
             this.ucArea.sMaxValue = "900000000";
@@ -950,7 +950,7 @@ namespace App.GaltaFen
             this.ucSalePrice.Margin = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.ucSalePrice.Name = "ucSalePrice";
             this.ucSalePrice.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
-            this.ucSalePrice.rageDataType = App.RalriTec.RageDataType.Money;
+            this.ucSalePrice.rageDataType = App.RalriTec.RageDataType.SalePrice;
             this.ucSalePrice.RowCount = 3;
             this.ucSalePrice.Size = new System.Drawing.Size(440, 111);
             this.ucSalePrice.sMaxValue = "900000000";
@@ -1015,7 +1015,7 @@ namespace App.GaltaFen
             this.rdRoomOption.Location = new System.Drawing.Point(690, 43);
             this.rdRoomOption.Margin = new System.Windows.Forms.Padding(0);
             this.rdRoomOption.Name = "rdRoomOption";
-            this.rdRoomOption.rageDataType = App.RalriTec.RageDataType.Room;
+            this.rdRoomOption.rageDataType = App.RalriTec.RageDataType.RoomType;
             this.rdRoomOption.Size = new System.Drawing.Size(200, 180);
             this.rdRoomOption.TabIndex = 72;
             this.rdRoomOption.TitleBottom = "------ 욕실수 ------";

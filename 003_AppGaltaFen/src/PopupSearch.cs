@@ -19,7 +19,7 @@ namespace App.GaltaFen
         #region :: Properties ::
         public Popup popup { get; set; }
         private PopupOptionViewer popupViewer { get; set; }
-        public EnumSaleType enumSaleType { get; set; } = EnumSaleType.ROOM;
+        public EnumSaleType enumSaleType { get; set; } = EnumSaleType.SaleRoom;
         #endregion
 
         #region :: Constructors ::

@@ -18,7 +18,7 @@ namespace App.GaltaFen
         #region :: Properties ::
         public string TitleTop { get; set; } = "------ 방    수 -----";
         public string TitleBottom { get; set; } = "------ 욕실수 ------";
-        public RageDataType rageDataType { get; set; } = RageDataType.ROOMTYPE;
+        public RageDataType rageDataType { get; set; } = RageDataType.RoomType;
         /// <summary>
         /// Only ever appended to. RoomOptionSetting must run once, because a second call adds every
         /// option again and duplicates the buttons.
@@ -45,8 +45,8 @@ namespace App.GaltaFen
         public void RoomOptionSetting(RageDataType _rageType)
         {
             this.rageDataType = _rageType;
-            // Any value other than ROOMTYPE gets the floor and loan layout.
-            if (this.rageDataType == RageDataType.ROOMTYPE)
+            // Any value other than RoomType gets the floor and loan layout.
+            if (this.rageDataType == RageDataType.RoomType)
             {
                 this.SetRoomTypeControl();
             }
