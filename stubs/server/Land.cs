@@ -141,6 +141,9 @@ namespace StandInServer
             return (Math.Round(areas[area].Num("lat") + (h % 17 - 8) * 0.0004, 7), Math.Round(areas[area].Num("lon") + (h % 31 - 15) * 0.0004, 7));
         }
 
+        /// <summary>The display names of a listing's tags (room, bath and feature tags).</summary>
+        private List<string> TagNames(Rec a) => a["tagset"].Split(':').Where(t => codes.ContainsKey("tag:" + t)).Select(t => codes["tag:" + t]).ToList();
+
         private Rec Realtor(Rec a) => realtors.TryGetValue(a["realtor"], out Rec x) ? x : null;
         #endregion
 
@@ -221,7 +224,7 @@ namespace StandInServer
                 rentPrc = a["trade"] == "B2" ? a["rent"] : null, priceChangeState = "SAME", dealOrWarrantPrc = Price(a.Int("price")),
                 areaName = a["areaName"], area1 = (int)Math.Round(a.Num("supply")), area2 = (int)Math.Round(a.Num("excl")), direction = a["dir"],
                 articleConfirmYmd = a["ymd"], articleFeatureDesc = a["desc"],
-                tagList = a["tagset"].Split(':').Where(t => codes.ContainsKey("tag:" + t)).Select(t => codes["tag:" + t]).ToList(),
+                tagList = TagNames(a),
                 buildingName = a["bldg"] != "" ? a["bldg"] : a["name"],
                 sameAddrCnt = same.Count, sameAddrDirectCnt = same.Count(x => Realtor(x) == null), sameAddrMaxPrc = Price(prices.Max()), sameAddrMinPrc = Price(prices.Min()),
                 latitude = pt.lat.ToString(Inv), longitude = pt.lon.ToString(Inv), isLocationShow = true,
@@ -239,8 +242,7 @@ namespace StandInServer
             Complex c = complexes.FirstOrDefault(x => x.no == a["cx"]);
             Rec rt = Realtor(a);
             var pt = Point(a["area"], a["cx"] != "" ? a["cx"] : a["rep"]);
-            var tags = a["tagset"].Split(':').Where(t => codes.ContainsKey("tag:" + t)).Select(t => codes["tag:" + t]).ToList();
-            bool parking = c != null || a["tags"].Contains("PARKINGYN");
+                        bool parking = c != null || a["tags"].Contains("PARKINGYN");
             double supply = a.Num("supply"), excl = a.Num("excl");
             return new
             {
@@ -258,7 +260,7 @@ namespace StandInServer
                     articleFeatureDescription = a["desc"],
                     detailDescription = a["name"] + " " + a["bldg"] + " " + codes["kind:" + a["type"]] + " " + codes["trade:" + a["trade"]] + " 매물입니다. " + a["desc"],
                     parkingCount = parking ? 1 : 0, parkingPerHouseholdCount = c == null ? null : "1.2", parkingPossibleYN = parking ? "Y" : "N",
-                    tagList = tags, isComplex = c != null,
+                    tagList = TagNames(a), isComplex = c != null,
                 },
                 articleAddition = Article(a),
                 articleFloor = new { correspondingFloorCount = a["floor"].Split('/')[0], totalFloorCount = a["floor"].Split('/')[1] },
