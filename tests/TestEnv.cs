@@ -25,6 +25,10 @@ namespace Tests
                 var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
                 if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
 
+                // Mono: System.Web's first HttpUtility call (the server parses queries with it) looks its
+                // encoder up in web configuration, which empties this domain's appSettings; one set here skips that.
+                System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+
                 FilesDir = Path.Combine(Path.GetTempPath(), "torlarel-tests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(FilesDir);
                 server = new Server(FilesDir, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "serverdata"));
