@@ -107,6 +107,8 @@ namespace Tests
         public void LogsAppendStampedLinesAndExceptions()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory + "Logs/";
+            // A named log writes to today's default file only while that file is missing (an earlier test may have made it).
+            File.Delete(dir + DateTime.Now.ToString("yyyyMMdd") + ".log");
             new AppLog("named").SaveToLog("첫 줄");
             AppLog.Instance().SaveToLog("둘째 줄");
             string text = File.ReadAllText(dir + DateTime.Now.ToString("yyyyMMdd") + ".log");
