@@ -2,7 +2,7 @@
 // .Workspace, .Docking). A KryptonPage is a panel of its own controls; the workspace is a
 // TabControl showing each page as a tab; a docking manager's dockspace is a panel docked on an edge
 // of the managed control, shown by ShowAllPages() and hidden by HideAllPages(). Pages are not
-// dragged, floated or closed by the user.
+// dragged, floated, closed or slid away by the user.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -8,31 +8,31 @@ using System.Windows.Forms;
 namespace ComponentFactory.Krypton.Toolkit
 {
     public enum PaletteMode { Global, ProfessionalSystem, ProfessionalOffice2003, Office2010Blue, Custom }
-    [System.Flags] public enum PaletteDrawBorders { None = 0, Top = 1, Bottom = 2, Left = 4, Right = 8, All = 15 }
-    public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
+    [System.Flags] public enum PaletteDrawBorders { Top = 1, Bottom = 2, Left = 4, Right = 8, All = 15 }
+    public enum PaletteRelativeAlign { Center }
     public enum PaletteImageStyle { Inherit }
     public enum PaletteGraphicsHint { Inherit, None, AntiAlias }
     public enum PaletteTextTrim { Inherit }
-    public enum PaletteColorStyle { Inherit, Sigma }
+    public enum PaletteColorStyle { Sigma }
     public enum PaletteButtonStyle { Inherit }
     public enum PaletteButtonOrientation { Inherit }
-    public enum PaletteButtonSpecStyle { Generic, Close, ArrowDown }
-    public enum ButtonStyle { Standalone, ListItem }
-    public enum LabelStyle { NormalControl, ToolTip }
-    public enum HeaderStyle { Form, Primary }
-    public enum InheritBool { Inherit, True, False }
+    public enum PaletteButtonSpecStyle { Close, ArrowDown }
+    public enum ButtonStyle { ListItem }
+    public enum LabelStyle { ToolTip }
+    public enum HeaderStyle { Primary }
+    public enum InheritBool { True }
 
     public class PaletteBack
     {
         public Color Color1 { get; set; }
         public Color Color2 { get; set; }
         public float ColorAngle { get; set; }
-        public PaletteColorStyle ColorStyle { get; set; }
         public PaletteImageStyle ImageStyle { get; set; }
     }
 
     public class PaletteBorder : PaletteBack
     {
+        public PaletteColorStyle ColorStyle { get; set; }
         public PaletteDrawBorders DrawBorders { get; set; }
         public PaletteGraphicsHint GraphicsHint { get; set; }
         public int Rounding { get; set; }

@@ -34,7 +34,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonStyle ButtonStyle { get; set; }
         public PaletteMode PaletteMode { get; set; }
         public PaletteState StateCommon { get; } = new PaletteState();
-        public PaletteState StateNormal { get; } = new PaletteState();
         public PaletteState StatePressed { get; } = new PaletteState();
         public PaletteState StateTracking { get; } = new PaletteState();
         public PaletteState OverrideDefault { get; } = new PaletteState();
@@ -91,22 +90,31 @@ namespace ComponentFactory.Krypton.Toolkit
         protected override void InsertItem(int index, ButtonSpecAny spec)
         {
             base.InsertItem(index, spec);
-            Button button = new Button { Dock = DockStyle.Right, Width = 20, Text = spec.Text, Image = spec.Image, Cursor = Cursors.Default };
-            button.Click += (s, e) => spec.PerformClick();
-            owner.Controls.Add(button);
+            owner.Controls.Add(spec.View);
         }
     }
 
+    /// <summary>A small button (a clickable glyph of its Type) at the right end of a text box.</summary>
     public class ButtonSpecAny : Component
     {
-        public string Text { get; set; }
-        public Image Image { get; set; }
+        private PaletteButtonSpecStyle type;
+
+        public ButtonSpecAny()
+        {
+            View.Click += (s, e) => Click?.Invoke(this, e);
+        }
+
+        internal Label View { get; } = new Label { Dock = DockStyle.Right, Width = 20, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
         public string UniqueName { get; set; }
         public PaletteButtonStyle Style { get; set; }
         public LabelStyle ToolTipStyle { get; set; }
-        public PaletteButtonSpecStyle Type { get; set; }
         public event EventHandler Click;
-        internal void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+
+        public PaletteButtonSpecStyle Type
+        {
+            get { return type; }
+            set { type = value; View.Text = value == PaletteButtonSpecStyle.Close ? "×" : "▼"; }
+        }
     }
 
     public class KryptonSplitContainer : SplitContainer
@@ -148,14 +156,10 @@ namespace ComponentFactory.Krypton.Toolkit
         internal abstract void AddTo(ToolStripItemCollection strip);
     }
 
-    public class KryptonContextMenuItemCollection : KryptonCollection<KryptonContextMenuItemBase>
-    {
-    }
-
     /// <summary>A right-click menu, shown as a ContextMenuStrip at the mouse.</summary>
     public class KryptonContextMenu : Component
     {
-        public KryptonContextMenuItemCollection Items { get; } = new KryptonContextMenuItemCollection();
+        public KryptonCollection<KryptonContextMenuItemBase> Items { get; } = new KryptonCollection<KryptonContextMenuItemBase>();
 
         public void Show(object caller)
         {
@@ -169,7 +173,7 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>A group of menu items, shown in place.</summary>
     public class KryptonContextMenuItems : KryptonContextMenuItemBase
     {
-        public KryptonContextMenuItemCollection Items { get; } = new KryptonContextMenuItemCollection();
+        public KryptonCollection<KryptonContextMenuItemBase> Items { get; } = new KryptonCollection<KryptonContextMenuItemBase>();
 
         internal override void AddTo(ToolStripItemCollection strip)
         {

@@ -15,7 +15,7 @@ namespace Microsoft.Web.WebView2.WinForms
     {
     }
 
-    public class WebView2 : Control, ISupportInitialize
+    public class WebView2 : Panel, ISupportInitialize
     {
         private readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
         private Uri source;
