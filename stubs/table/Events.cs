@@ -16,11 +16,10 @@ namespace App.GaltaFen.Events
     /// <summary>A mouse event on the cell at (Row, Column); Row indexes TableModel.Rows.</summary>
     public class CellMouseEventArgs : MouseEventArgs
     {
-        public CellMouseEventArgs(Cell cell, int row, int column, MouseEventArgs e) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        public CellMouseEventArgs(int row, int column, MouseEventArgs e) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
-            Cell = cell; Row = row; Column = column;
+            Row = row; Column = column;
         }
-        public Cell Cell { get; }
         public int Row { get; }
         public int Column { get; }
         public CellPos CellPos => new CellPos(Row, Column);
@@ -28,8 +27,7 @@ namespace App.GaltaFen.Events
 
     public class CellButtonEventArgs : EventArgs
     {
-        public CellButtonEventArgs(Cell cell, int row, int column) { Cell = cell; Row = row; Column = column; }
-        public Cell Cell { get; }
+        public CellButtonEventArgs(int row, int column) { Row = row; Column = column; }
         public int Row { get; }
         public int Column { get; }
     }
