@@ -54,13 +54,12 @@ namespace App.GaltaFen
         private static string RemoveFirstH1(string html)
         {
             if (string.IsNullOrEmpty(html)) return html;
-            // Removes every H1 block, not just the first, together with trailing whitespace; the
-            // 200 ms timeout throws RegexMatchTimeoutException instead of hanging on large input.
-            return Regex.Replace(html,
+            // Removes the first H1 block only, together with trailing whitespace; the 200 ms
+            // timeout throws RegexMatchTimeoutException instead of hanging on large input.
+            return new Regex(
                 @"<h1\b[^>]*>[\s\S]*?<\/h1>\s*",
-                "",
                 RegexOptions.IgnoreCase | RegexOptions.Singleline,
-                TimeSpan.FromMilliseconds(200));
+                TimeSpan.FromMilliseconds(200)).Replace(html, "", 1);
         }
 
         // "필수 H1" 정책이므로, 첫 H1을 제목으로 추출

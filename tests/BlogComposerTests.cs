@@ -1,0 +1,36 @@
+using App.GaltaFen;
+using Xunit;
+
+namespace Tests
+{
+    public class BlogComposerTests
+    {
+        public BlogComposerTests()
+        {
+            TestEnv.Ensure();
+        }
+
+        [Theory]
+        [InlineData(BlogTheme.Plain, "#111827", "#94a3b8")]
+        [InlineData(BlogTheme.Accent, "#0ea5e9", "#38bdf8")]
+        public void MarkdownBecomesTitleImageSplitSegmentsStyledPerTheme(BlogTheme theme, string h1Color, string quoteBorder)
+        {
+            var md = "# 첫 제목\n\n**굵게** *기울임* `코드`\n\n![a](http://127.0.0.1:8781/a.png)\n\n> 인용\n\n---\n\n"
+                   + "![b](http://127.0.0.1:8781/b.png)\n\n# 둘째 제목\n\n```\nint x;\n```\n";
+            var m = MdIngestor.Build(md, theme);
+
+            Assert.Equal("첫 제목", m.Title);
+            Assert.Equal(new[] { "http://127.0.0.1:8781/a.png", "http://127.0.0.1:8781/b.png" }, m.ImageUrls);
+            Assert.Equal(3, m.Segments.Count);
+            var body = string.Join("", m.Segments);
+            Assert.DoesNotContain("첫 제목", body);
+            Assert.Contains($"color:{h1Color};line-height:1.35;'>둘째 제목</p>", m.Segments[2]);
+            Assert.Contains($"<div data-bq='1' style=\"margin:14px 0;padding:12px 14px;border-left:4px solid {quoteBorder};", m.Segments[1]);
+            Assert.Contains("<div data-hr='1' style=", m.Segments[1]);
+            Assert.Matches("<div data-pre='1' style=\"[^\"]+\">int x;", m.Segments[2]);
+            Assert.Matches("<span style=\"font-weight:800;[^\"]+\">굵게</span> <span style=\"font-style:italic;[^\"]+\">기울임</span> <code style=\"[^\"]+\">코드</code>", m.Segments[0]);
+            Assert.DoesNotMatch("<(h1|blockquote|hr|pre|strong|em)\\b", body);
+            Assert.Contains($"color:{h1Color};line-height:1.35;'>첫 제목</p>", m.HtmlFullFragment);
+        }
+    }
+}
