@@ -1,3 +1,7 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using App.GaltaFen;
 using Xunit;
 
@@ -31,6 +35,37 @@ namespace Tests
             Assert.Matches("<span style=\"font-weight:800;[^\"]+\">굵게</span> <span style=\"font-style:italic;[^\"]+\">기울임</span> <code style=\"[^\"]+\">코드</code>", m.Segments[0]);
             Assert.DoesNotMatch("<(h1|blockquote|hr|pre|strong|em)\\b", body);
             Assert.Contains($"color:{h1Color};line-height:1.35;'>첫 제목</p>", m.HtmlFullFragment);
+        }
+
+        [Fact]
+        public void ImageHelperResizesToTheWidthAndCopiesThePngWithTheCornerBanner()
+        {
+            using (var f = new ImageClipboardForm())
+            {
+                T Field<T>(string name) => (T)typeof(ImageClipboardForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                var made = new Bitmap(1200, 900);
+                using (var g = Graphics.FromImage(made)) g.Clear(Color.White);
+                typeof(ImageClipboardForm).GetField("_loaded", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, made);
+                Field<CheckBox>("chkResize").Checked = true;
+                Field<CheckBox>("chkBanner").Checked = true;
+                Field<TextBox>("txtBanner").Text = "SALE";
+
+                // The copy ends in a message box (완료, or 오류 on a failure): a timer closes it.
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) => { foreach (var open in Application.OpenForms.Cast<Form>().ToArray()) if (open.Text == "완료" || open.Text == "오류") open.Close(); };
+                closer.Start();
+                typeof(ImageClipboardForm).GetMethod("CopyToClipboardAsync", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                closer.Stop();
+
+                // The preview shows a copy of what went on the clipboard (Mono can't read that back once
+                // the form has disposed the bitmap it holds).
+                Assert.Equal("상태: 클립보드 복사 완료 (PNG)", Field<Label>("lblInfo").Text);
+                var copied = (Bitmap)Field<PictureBox>("pic").Image;
+                Assert.Equal(new Size(800, 600), copied.Size);
+                Assert.Equal(Color.RoyalBlue.ToArgb(), copied.GetPixel(795, 595).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), copied.GetPixel(5, 5).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), copied.GetPixel(795, 5).ToArgb());
+            }
         }
     }
 }

@@ -60,6 +60,13 @@ namespace Microsoft.Web.WebView2.WinForms
             view.Text = (source?.AbsoluteUri ?? "") + Environment.NewLine + html;
         }
 
+        /// <summary>Mono gives the text box back its one-line height when its handle is made: lay it out again.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -146,11 +146,9 @@ namespace App.GaltaFen
             else if (theme == "theme-plain") t = BlogTheme.Plain;
 
             // The inline-styled fragment goes on the clipboard both as CF_HTML and as plain
-            // Unicode text. A failure in the plain-text copy is ignored, so the HTML copy still
-            // stands.
+            // Unicode text, in one data object: a later Clipboard.SetText would replace the HTML.
             var fragment = InlineStyler.InlineForNaver(_previewHtml, t);
             ClipboardHelpers.SetHtml(fragment);
-            try { Clipboard.SetText(fragment, TextDataFormat.UnicodeText); } catch { /* ignore */ }
 
             KryptonMessageBox.Show(this,
                 "HTML이 클립보드(CF_HTML)로 복사되었습니다.\n네이버 에디터에 붙여넣으세요 (Ctrl+V).",

@@ -7,7 +7,7 @@ namespace App.GaltaFen
     {
         /// <summary>
         /// HTML 조각을 CF_HTML("HTML Format")로 클립보드에 넣는다. 클립보드는 STA(UI) 스레드에서만 쓸 수 있으니 UI 스레드에서 부른다.
-        /// 헤더의 오프셋은 UTF-8 바이트 기준.
+        /// 헤더의 오프셋은 UTF-8 바이트 기준. 같은 조각을 유니코드 텍스트로도 함께 넣는다.
         /// </summary>
         public static void SetHtml(string fragment)
         {
@@ -22,6 +22,7 @@ namespace App.GaltaFen
 
             var data = new DataObject();
             data.SetData(DataFormats.Html, string.Format(header, headerLen, endHtml, startFragment, endFragment) + pre + fragment + post);
+            data.SetData(DataFormats.UnicodeText, fragment ?? "");
             Clipboard.SetDataObject(data, true);
         }
     }
