@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.Reflection;
 using StandInServer;
+using Xunit;
+
+// WinForms on several test threads at once crashes Mono's font library: the classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
