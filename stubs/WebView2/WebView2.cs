@@ -15,7 +15,7 @@ namespace Microsoft.Web.WebView2.WinForms
     {
     }
 
-    public class WebView2 : Control, ISupportInitialize
+    public class WebView2 : Panel, ISupportInitialize
     {
         private readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
         private Uri source;
@@ -58,6 +58,13 @@ namespace Microsoft.Web.WebView2.WinForms
         private void Render()
         {
             view.Text = (source?.AbsoluteUri ?? "") + Environment.NewLine + html;
+        }
+
+        /// <summary>Mono gives the text box back its one-line height when its handle is made: lay it out again.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
         }
 
         public void BeginInit() { }
