@@ -5,9 +5,6 @@ using App.RalriTec;
 using TorlaRel;
 using Xunit;
 
-// The code under test shares static state (GlobalData), the DB files of bin/SrdbBiz and one server: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     public class CoreDataTests
