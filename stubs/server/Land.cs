@@ -1,6 +1,7 @@
 // Stand-in for the Naver land API (new.land.naver.com) and the KB land API (api.kbland.kr):
 // complexes, listings and details from serverdata\complexes.json, naver.txt, kb.txt, realtors.txt
-// and codes.txt, filtered, sorted and paged by the request's values. Prices are in 만원.
+// and codes.txt, filtered, sorted and paged by the request's values. Prices are in 만원. The KB login
+// gives a token to any non-empty id and password.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -92,6 +93,10 @@ namespace StandInServer
                 var bascInfo = new { 매물일련번호 = p?.Int("no"), 매물명 = p?["name"], 기타주소1 = p == null || p["etc"] == "" ? null : p["etc"] };
                 return new { dataHeader = Header, dataBody = new { data = new { bascInfo }, resultCode = 11000 } };
             });
+            // KB login (TorlaRel's KBLogin): a token for any non-empty loginId and password.
+            Route("POST", "/land-member/login", (r, m) => r["loginId"] == "" || r["password"] == ""
+                ? (object)new { dataHeader = new { resultCode = "30000", message = "아이디와 비밀번호를 입력해주세요." } }
+                : new { dataHeader = Header, dataBody = new { data = new { access_token = Guid.NewGuid().ToString("N"), token_type = "bearer", expires_in = 3600 }, resultCode = 11000 } });
         }
 
         #region helpers

@@ -3,7 +3,6 @@ using App.RalriTec;
 using App.GaltaFen;
 using App.GaltaFen.Events;
 using App.GaltaFen.Models;
-using App.IxlemexSocket;
 using Markdig;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
@@ -61,7 +60,7 @@ namespace TorlaRel
             bstbArea.GridColumnAdd(new XpTableColumnType { Key = "SubArea", Text = "시/군/구", Width = 120 }, "0");
             bstbArea.GridColumnAdd(new XpTableColumnType { Key = "DeailArea", Text = "읍/면/동", Width = 120 }, "0");
             bstbArea.GridColumnAdd(new XpTableColumnType { Key = "MainYN", Text = "메인", Width = 50 }, "0");
-            bstbArea.GridColumnAdd(new XpTableColumnType { Key = "DELbtn", Text = "삭제", Width = 70, columnType = XpColumnType.BUTTON }, "0");
+            bstbArea.GridColumnAdd(new XpTableColumnType { Key = "DELbtn", Text = "삭제", Width = 70, columnType = XpColumnType.Button }, "0");
 
             bstbArea.GridColumnAdd(new XpTableColumnType { Key = "MainCode", Text = "시코드", Visible = false }, "0"); //시코드
             bstbArea.GridColumnAdd(new XpTableColumnType { Key = "SubCode", Text = "구코드", Visible = false }, "0"); //구코드
@@ -243,7 +242,7 @@ namespace TorlaRel
                         // Global data is replaced only after the server reports success, so a
                         // failed save leaves it unchanged.
                         GlobalData.user.userAreaLists = UserAreaLists;
-                        ControlCommon.AlertMsg(mForm, "사용자 지역을 수정하였습니다.", enmType.INFO);
+                        ControlCommon.AlertMsg(mForm, "사용자 지역을 수정하였습니다.", enmType.Info);
                         this.DialogResult = DialogResult.OK;
                         // Close raises FormClosing, which restores SiteAuthCD on this path too.
                         this.Close();
