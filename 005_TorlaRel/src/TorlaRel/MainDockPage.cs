@@ -1,7 +1,5 @@
 using App.RalriTec;
 using App.GaltaFen;
-using App.GaltaFen.Common;
-using App.GaltaFen.FormControl;
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.ComponentModel;
@@ -139,7 +137,7 @@ namespace TorlaRel
                     // them again on the next start.
                     if (cm.ConfigAppDataManager("FirstTime", "") == "0")
                     {
-                        ControlCommon.ConfirmMsg(this, "업데이트를 완료하였습니다. 내용을 꼭 확인해주세요.", enmType.Infomation);
+                        ControlCommon.ConfirmMsg(this, "업데이트를 완료하였습니다. 내용을 꼭 확인해주세요.", enmType.Info);
 
                         UpdateNote frmUpdateNote = new UpdateNote(cm.ConfigAppDataManager("UpdateURL", ""));
                         frmUpdateNote.Owner = this;

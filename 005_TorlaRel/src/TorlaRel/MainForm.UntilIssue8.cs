@@ -17,5 +17,10 @@ namespace TorlaRel
         {
             return true;
         }
+
+        // MainDockPage.PdfViewerHandle calls it.
+        public void PdfViewerPageOpen(string strPath)
+        {
+        }
     }
 }
