@@ -2,7 +2,8 @@
 // APIs and the update download, which can't be reached from here. It answers from the data files
 // it holds (serverdata\), filtered by the request's values, and serves the files of a folder it is
 // given (serverfiles\ unless --files names another) under /Download/ and at the root.
-// Routes: Backend.cs (own backend and the test-only calls), Land.cs (Naver and KB land).
+// Routes: Backend.cs (own backend and the test-only calls), Land.cs (Naver and KB land), Docs.cs
+// (register documents, place search).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,6 +83,7 @@ namespace StandInServer
         {
             LoadBackend();
             LoadLand();
+            LoadDocs();
             listener = new HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
