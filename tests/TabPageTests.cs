@@ -1,20 +1,59 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using App.GaltaFen;
+using App.RalriTec;
 using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
 using TorlaRel;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The tab pages of issue 7, each hosted as MainForm hosts it.</summary>
+    /// <summary>The tab pages of issue 7, each hosted as MainForm.MainFormSetting hosts it.</summary>
     public class TabPageTests
     {
         public TabPageTests()
         {
             TestEnv.Ensure();
         }
+
+        private static Form Host(Form page)
+        {
+            var host = new Form { ClientSize = new Size(1200, 700) };
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.Dock = DockStyle.Fill;
+            page.Parent = host;
+            page.Show();
+            host.Show();
+            return host;
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true)[0];
+
+        private static void Click(Control page, string name) => Find<Button>(page, name).PerformClick();
+
+        private static string[] Column(ObdaroTable grid, string key) => grid.tbModel.Rows.Select(r => r.Cells[key].Text).ToArray();
+
+        /// <summary>Runs act, giving answer to each message box it opens; the boxes' titles.</summary>
+        private static List<string> Answer(Action act, DialogResult answer = DialogResult.OK)
+        {
+            var titles = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { titles.Add(box.Text); box.DialogResult = answer; } };
+                timer.Start();
+                act();
+            }
+            return titles;
+        }
+
+        private static ArticleList Listing(string no, string name) => new ArticleList { articleNo = no, articleName = name, tradeTypeName = "매매", dealOrWarrantPrc = "12억", floorInfo = "5/15", realtorName = "역삼공인중개사사무소" };
 
         [Fact]
         public void AnAdWindowRequestAsksTheMainWindowForACoupangPage()
@@ -37,6 +76,54 @@ namespace Tests
                 Assert.True(request.Handled);
                 Assert.True(viewer.webViewAdBottom.Visible);
                 Assert.Equal(new[] { "AdCoupangPage http://ads.example/item/7" }, asked);
+            }
+        }
+
+        [Fact]
+        public void WebPageTabShowsItsAddressThenAnotherOrALocalFile()
+        {
+            var page = new CoupangPage("https://new.land.naver.com/");
+            using (Host(page))
+            {
+                var view = Find<WebView2>(page, "webView");
+                Assert.Equal("https://new.land.naver.com/", view.Source.AbsoluteUri);
+                page.PageUrl("/tmp/1146-2006-012345_A.pdf");
+                Assert.Equal("file:///tmp/1146-2006-012345_A.pdf", view.Source.AbsoluteUri);
+            }
+        }
+
+        [Fact]
+        public void FavouritesListByTypeAndDeleteCheckedThenAll()
+        {
+            using (var db = new LiteDAL())
+            {
+                db.SetFavoriArticleDel(null);
+                // Listings saved as the listing screens save them, then bookmarked from an apartment and a KB villa screen.
+                db.SetMySaleDataDetailData("", new[] { "T7001", "T7002" }.Select(no => new MyDataList { articleList = new MyArticleList { articleNo = no }, list = new ArticleList() }).ToList());
+                db.SetFavoriArticleManager("SaleAPT", "T7001", JsonConvert.SerializeObject(Listing("T7001", "역삼래미안")), new ArticleDetailData(), FavoriType.ADD);
+                db.SetFavoriArticleManager("KBSaleVL", "T7002", JsonConvert.SerializeObject(Listing("T7002", "역삼빌라")), new ArticleDetailData(), FavoriType.ADD);
+            }
+            var page = new FavoriForm();
+            using (Host(page))
+            {
+                var grid = Find<ObdaroTable>(page, "favoriTable");
+                Assert.Equal(new[] { "역삼래미안", "역삼빌라" }, Column(grid, "articleName"));
+
+                Find<ComboBox>(page, "cbSaleType").SelectedIndex = 1;   // 아파트
+                Click(page, "kbtnSearch");
+                Assert.Equal(new[] { "T7001" }, Column(grid, "articleNo"));
+
+                Find<ComboBox>(page, "cbSaleType").SelectedIndex = 0;
+                Click(page, "kbtnSearch");
+                Assert.Equal(new[] { "경고" }, Answer(() => Click(page, "kbtnDelete")));
+                grid.tbModel.Rows[1].Cells[0].Checked = true;
+                Click(page, "kbtnDelete");
+                Assert.Equal(new[] { "T7001" }, Column(grid, "articleNo"));
+
+                Answer(() => Click(page, "kbtnDeleteAll"), DialogResult.Cancel);
+                Assert.Single(grid.tbModel.Rows);
+                Assert.Equal(new[] { "확인" }, Answer(() => Click(page, "kbtnDeleteAll")));
+                Assert.Empty(grid.tbModel.Rows);
             }
         }
     }

@@ -17,5 +17,15 @@ namespace TorlaRel
         {
             return true;
         }
+
+        // Called by the tab pages (issue 7): FavoriForm and MySales on a double-click.
+        public void LeftDockDataViewer(string sUrl)
+        {
+        }
+
+        // Called by DocPrintList (issue 7) for each issued document.
+        public void PdfViewerPageOpen(string strPath)
+        {
+        }
     }
 }
