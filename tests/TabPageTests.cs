@@ -126,5 +126,35 @@ namespace Tests
                 Assert.Empty(grid.tbModel.Rows);
             }
         }
+
+        [Fact]
+        public void MyListingsAreFoundByNumberOrByWhatTheyHold()
+        {
+            using (var db = new LiteDAL())
+            {
+                db.SetMySaleDataDetailData("SaleAPT", new List<MyDataList>
+                {
+                    new MyDataList { articleList = new MyArticleList { articleNo = "T7101", articleName = "역삼마이하우스", tradeTypeName = "전세" }, list = new ArticleList() },
+                    new MyDataList { articleList = new MyArticleList { articleNo = "T7102", articleName = "개포마이빌", tradeTypeName = "월세" }, list = new ArticleList() },
+                });
+            }
+            var page = new MySales();
+            using (Host(page))
+            {
+                var grid = Find<ObdaroTable>(page, "mySaleTable");
+                Find<TextBox>(page, "txtSearch").Text = "마이";
+                Click(page, "kbtnSearch");
+                Assert.Equal(new[] { "역삼마이하우스", "개포마이빌" }, Column(grid, "articleName"));
+
+                Find<TextBox>(page, "txtSearch").Text = "T7102";
+                Click(page, "kbtnSearch");
+                Assert.Equal(new[] { "월세" }, Column(grid, "tradeTypeName"));
+
+                // No search text: every saved listing.
+                Find<TextBox>(page, "txtSearch").Text = "";
+                Click(page, "kbtnSearch");
+                Assert.Subset(new HashSet<string>(Column(grid, "articleNo")), new HashSet<string> { "T7101", "T7102" });
+            }
+        }
     }
 }
