@@ -148,7 +148,7 @@ namespace ComponentFactory.Krypton.Ribbon
 
     public class KryptonRibbonGroupButton : KryptonRibbonGroupItem
     {
-        private readonly Button button = new Button { Size = new Size(90, 80), TextImageRelation = TextImageRelation.ImageAboveText, FlatStyle = FlatStyle.Flat };
+        private readonly Button button = new Button { Size = new Size(90, 80), TextImageRelation = TextImageRelation.ImageAboveText, FlatStyle = FlatStyle.Flat, ForeColor = SystemColors.ControlText };
 
         public KryptonRibbonGroupButton()
         {

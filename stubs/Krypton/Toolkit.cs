@@ -27,6 +27,8 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             Values = new ButtonValues(this);
             TextImageRelation = TextImageRelation.ImageBeforeText;
+            // Krypton draws with its palette, not the form's ForeColor.
+            ForeColor = SystemColors.ControlText;
         }
 
         /// <summary>Text and Image shown on the button.</summary>

@@ -227,7 +227,6 @@ namespace TorlaRel
             form.TopLevel = false;
             form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             form.Dock = System.Windows.Forms.DockStyle.Fill;
-            form.Parent = this;
             form.Show();
             pageMain.Parent = this;
             pageMain.Controls.Add(form);
@@ -682,7 +681,7 @@ namespace TorlaRel
                 }
 
                 KryptonRibbonGroupButton krgbtn = new KryptonRibbonGroupButton();
-                krgbtn.ImageLarge = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "favoriImage\\" + dtData.Rows[i]["FavoriImg"].ToString());
+                krgbtn.ImageLarge = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "favoriImage", dtData.Rows[i]["FavoriImg"].ToString()));
                 krgbtn.Tag = dtData.Rows[i]["FavoriURL"].ToString();
                 krgbtn.TextLine1 = dtData.Rows[i]["FavoriName"].ToString();
                 krgbtn.Click += new System.EventHandler(kfavoribtn_Click);

@@ -39,10 +39,12 @@ namespace TorlaRel
             // lblTitle
             // 
             lblTitle.Dock = DockStyle.Top;
+            lblTitle.ForeColor = System.Drawing.SystemColors.ControlText;
             lblTitle.Font = new System.Drawing.Font("맑은 고딕", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 129);
             lblTitle.Name = "lblTitle";
             lblTitle.Size = new System.Drawing.Size(692, 40);
             lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lblTitle.UseMnemonic = false;
             // 
             // lvNews
             // 

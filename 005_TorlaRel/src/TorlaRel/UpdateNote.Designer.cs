@@ -61,7 +61,7 @@ namespace TorlaRel
             Controls.Add(panelBottom);
             Font = new System.Drawing.Font("맑은 고딕", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             Name = "UpdateNote";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "업데이트 내용";
             Load += UpdateNote_Load;
             ((System.ComponentModel.ISupportInitialize)webViewNote).EndInit();

@@ -48,60 +48,60 @@ namespace TorlaRel
             lblUserInfo.BorderStyle = BorderStyle.FixedSingle;
             lblUserInfo.Location = new System.Drawing.Point(20, 20);
             lblUserInfo.Name = "lblUserInfo";
-            lblUserInfo.Size = new System.Drawing.Size(440, 215);
+            lblUserInfo.Size = new System.Drawing.Size(440, 160);
             // 
             // lblNaverID
             // 
-            lblNaverID.Location = new System.Drawing.Point(20, 253);
+            lblNaverID.Location = new System.Drawing.Point(20, 198);
             lblNaverID.Name = "lblNaverID";
             lblNaverID.Size = new System.Drawing.Size(150, 26);
             lblNaverID.Text = "네이버 아이디";
             // 
             // txtNaverID
             // 
-            txtNaverID.Location = new System.Drawing.Point(180, 250);
+            txtNaverID.Location = new System.Drawing.Point(180, 195);
             txtNaverID.Name = "txtNaverID";
             txtNaverID.Size = new System.Drawing.Size(280, 28);
             txtNaverID.TabIndex = 0;
             // 
             // lblCashgateNum1
             // 
-            lblCashgateNum1.Location = new System.Drawing.Point(20, 289);
+            lblCashgateNum1.Location = new System.Drawing.Point(20, 234);
             lblCashgateNum1.Name = "lblCashgateNum1";
             lblCashgateNum1.Size = new System.Drawing.Size(150, 26);
             lblCashgateNum1.Text = "캐시게이트 번호1";
             // 
             // txtCashgateNum1
             // 
-            txtCashgateNum1.Location = new System.Drawing.Point(180, 286);
+            txtCashgateNum1.Location = new System.Drawing.Point(180, 231);
             txtCashgateNum1.Name = "txtCashgateNum1";
             txtCashgateNum1.Size = new System.Drawing.Size(280, 28);
             txtCashgateNum1.TabIndex = 1;
             // 
             // lblCashgateNum2
             // 
-            lblCashgateNum2.Location = new System.Drawing.Point(20, 325);
+            lblCashgateNum2.Location = new System.Drawing.Point(20, 270);
             lblCashgateNum2.Name = "lblCashgateNum2";
             lblCashgateNum2.Size = new System.Drawing.Size(150, 26);
             lblCashgateNum2.Text = "캐시게이트 번호2";
             // 
             // txtCashgateNum2
             // 
-            txtCashgateNum2.Location = new System.Drawing.Point(180, 322);
+            txtCashgateNum2.Location = new System.Drawing.Point(180, 267);
             txtCashgateNum2.Name = "txtCashgateNum2";
             txtCashgateNum2.Size = new System.Drawing.Size(280, 28);
             txtCashgateNum2.TabIndex = 2;
             // 
             // lblCashgatePw
             // 
-            lblCashgatePw.Location = new System.Drawing.Point(20, 361);
+            lblCashgatePw.Location = new System.Drawing.Point(20, 306);
             lblCashgatePw.Name = "lblCashgatePw";
             lblCashgatePw.Size = new System.Drawing.Size(150, 26);
             lblCashgatePw.Text = "캐시게이트 비밀번호";
             // 
             // txtCashgatePw
             // 
-            txtCashgatePw.Location = new System.Drawing.Point(180, 358);
+            txtCashgatePw.Location = new System.Drawing.Point(180, 303);
             txtCashgatePw.Name = "txtCashgatePw";
             txtCashgatePw.PasswordChar = '●';
             txtCashgatePw.Size = new System.Drawing.Size(280, 28);
@@ -109,7 +109,7 @@ namespace TorlaRel
             // 
             // kbtnSave
             // 
-            kbtnSave.Location = new System.Drawing.Point(220, 404);
+            kbtnSave.Location = new System.Drawing.Point(220, 349);
             kbtnSave.Name = "kbtnSave";
             kbtnSave.Size = new System.Drawing.Size(115, 36);
             kbtnSave.TabIndex = 4;
@@ -118,7 +118,7 @@ namespace TorlaRel
             // 
             // kbtnClose
             // 
-            kbtnClose.Location = new System.Drawing.Point(345, 404);
+            kbtnClose.Location = new System.Drawing.Point(345, 349);
             kbtnClose.Name = "kbtnClose";
             kbtnClose.Size = new System.Drawing.Size(115, 36);
             kbtnClose.TabIndex = 5;
@@ -130,7 +130,7 @@ namespace TorlaRel
             AutoScaleMode = AutoScaleMode.None;
             BackColor = System.Drawing.Color.White;
             CancelButton = kbtnClose;
-            ClientSize = new System.Drawing.Size(480, 460);
+            ClientSize = new System.Drawing.Size(480, 405);
             Controls.Add(kbtnClose);
             Controls.Add(kbtnSave);
             Controls.Add(txtNaverID);
