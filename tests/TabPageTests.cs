@@ -4,8 +4,11 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.IO;
 using App.GaltaFen;
+using App.GaltaFen.Models;
 using App.RalriTec;
+using ClosedXML.Excel;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
@@ -154,6 +157,47 @@ namespace Tests
                 Find<TextBox>(page, "txtSearch").Text = "";
                 Click(page, "kbtnSearch");
                 Assert.Subset(new HashSet<string>(Column(grid, "articleNo")), new HashSet<string> { "T7101", "T7102" });
+            }
+        }
+
+        [Fact]
+        public void ExcelSettingsSavedOrderAndUseAreWhatTheFavouritesExportPrints()
+        {
+            var page = new ExcelConfig();
+            using (Host(page))
+            {
+                var grid = Find<ObdaroTable>(page, "excelTable");
+                Find<ComboBox>(page, "cbSaleType").SelectedIndex = 8;   // 즐겨찾기
+                string first = grid.tbModel.Rows[0].Cells["CellKey"].Text;
+                void Change()   // the 1st column down one and the 3rd on/off; twice gives back the start
+                {
+                    bool down = grid.tbModel.Rows[0].Cells["CellKey"].Text == first;
+                    grid.tbGrid.FocusedCell = new CellPos(down ? 0 : 1, 1);
+                    Click(page, down ? "kbtnDown" : "kbtnUp");
+                    grid.tbModel.Rows[2].Cells["CHK"].Checked = !grid.tbModel.Rows[2].Cells["CHK"].Checked;
+                    Assert.Equal(new[] { "완료" }, Answer(() => Click(page, "kbtnSave")));
+                }
+                Change();
+                string[] used = grid.tbModel.Rows.Where(r => r.Cells["CHK"].Checked).Select(r => r.Cells["CellName"].Text).ToArray();
+                try
+                {
+                    var details = new[] { "T7201", "T7202" }.Select(no => new ArticleDetailData { articleDetail = new ArticleDetail { articleNo = no } }).ToList();
+                    var excel = new ExcelMgr(new List<ArticleList> { Listing("T7201", "역삼래미안"), Listing("T7202", "개포자이") }, details);
+                    // Last, ExcelMgr releases the workbook as a COM object: the stand-in's are managed objects, so that throws after the save.
+                    Assert.Throws<ArgumentException>(() => excel.FavoriExcelCreate());
+                    using (var book = new XLWorkbook(excel.FileDirName))
+                    {
+                        IXLWorksheet sheet = book.Worksheet("즐겨찾기");
+                        Assert.Equal(used, sheet.Row(2).CellsUsed().Select(c => c.GetString()));
+                        int no = Array.IndexOf(used, "매물번호") + 1;
+                        Assert.Equal(new[] { "T7201", "T7202" }, new[] { sheet.Cell(3, no).GetString(), sheet.Cell(4, no).GetString() });
+                    }
+                    File.Delete(excel.FileDirName);
+                }
+                finally
+                {
+                    Change();
+                }
             }
         }
     }

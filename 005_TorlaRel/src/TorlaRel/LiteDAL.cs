@@ -625,14 +625,16 @@ namespace TorlaRel
         /// 엑셀 설정 저장
         /// </summary>
         /// <param name="sQuery"></param>
+        /// <param name="dicParam">@이름 파라미터 값 (없으면 null)</param>
         /// <returns></returns>
-        public int SetExcelConfigData(string sQuery)
+        public int SetExcelConfigData(string sQuery, Dictionary<string, string> dicParam = null)
         {
             int iTmp = 0;
 
             using (IxlemexLITEDB liteData = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteData.ProCommandText = sQuery;
+                if (dicParam != null) liteData.AddParam(dicParam);
                 iTmp = liteData.ExcuteCommand();
             }
 
