@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using App.GaltaFen;
@@ -198,6 +199,52 @@ namespace Tests
                 {
                     Change();
                 }
+            }
+        }
+
+        [Fact]
+        public void DocumentsOfTheCheckedPropertyAreIssuedFetchedAndShown()
+        {
+            string Hex(string text) => BitConverter.ToString(Encoding.BigEndianUnicode.GetBytes(text)).Replace("-", "");
+            string Issued(string name) => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), name);
+            GlobalData.CashgateNum1 = "cg-demo-01";
+            GlobalData.CashgateNum2 = "cg-demo-02";
+            GlobalData.CashgatePw = "cgdemo!1";
+            GlobalData.mMainForm = new MainForm();
+            var page = new DocPrintList();
+            try
+            {
+                using (Host(page))
+                {
+                    var grid = Find<ObdaroTable>(page, "docTable");
+                    Assert.Equal(new[] { "경고" }, Answer(() => page.SearchTextSend(" ")));
+                    page.SearchTextSend("역삼동 754");
+                    Assert.Equal(new[] { "1146-2006-012345", "1146-2006-012346" }, Column(grid, "PinNumber"));
+
+                    grid.tbModel.Rows[1].Cells[0].Checked = true;
+                    Find<CheckBox>(page, "chkA").Checked = true;
+                    Find<CheckBox>(page, "chkB2").Checked = true;
+                    Click(page, "kbtnIssue");
+                    foreach (string code in new[] { "A", "B2" })
+                    {
+                        string pdf = File.ReadAllText(Issued("1146-2006-012346_" + code + ".pdf"));
+                        File.Delete(Issued("1146-2006-012346_" + code + ".pdf"));
+                        Assert.StartsWith("%PDF-", pdf);
+                        Assert.Contains("(Document " + code + ")", pdf);
+                        Assert.Contains(Hex("503호"), pdf);   // the unit, in the title made from the order's address
+                    }
+                    Assert.False(File.Exists(Issued("1146-2006-012345_A.pdf")));
+
+                    // Numbers the payment service refuses: its message, nothing fetched.
+                    GlobalData.CashgatePw = "wrong";
+                    Assert.Equal(new[] { "오류" }, Answer(() => Click(page, "kbtnIssue")));
+                    Assert.False(File.Exists(Issued("1146-2006-012346_A.pdf")));
+                }
+            }
+            finally
+            {
+                GlobalData.mMainForm.Dispose();
+                GlobalData.mMainForm = null;
             }
         }
     }
