@@ -44,6 +44,14 @@ namespace Tests
 
         private static string[] Column(ObdaroTable grid, string key) => grid.tbModel.Rows.Select(r => r.Cells[key].Text).ToArray();
 
+        /// <summary>A left click on the button cell of the column key in row (header 35 px, rows 30 px, inside a 1 px border).</summary>
+        private static void Press(ObdaroTable grid, string key, int row)
+        {
+            int col = grid.colModel.Columns.TakeWhile(c => c.Key != key).Count();
+            int x = 1 + grid.colModel.Columns.Take(col).Sum(c => c.Width) + grid.colModel.Columns[col].Width / 2;
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.tbGrid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 1 + 35 + 30 * row + 15, 0) });
+        }
+
         /// <summary>Runs act, giving answer to each message box it opens; the boxes' titles.</summary>
         private static List<string> Answer(Action act, DialogResult answer = DialogResult.OK)
         {
@@ -245,6 +253,37 @@ namespace Tests
             {
                 GlobalData.mMainForm.Dispose();
                 GlobalData.mMainForm = null;
+            }
+        }
+
+        [Fact]
+        public void PlacesNearAListingAreFoundKeptDroppedAndSoughtAgainWhenShown()
+        {
+            using (var db = new LiteDAL())
+            {
+                db.SetPlaceStoreData("1", "서울특별시 강남구 역삼동 736-3", "", "");
+            }
+            var page = new PlaceStore();
+            using (Host(page))
+            {
+                ObdaroTable found = Find<ObdaroTable>(page, "placeTable"), kept = Find<ObdaroTable>(page, "savedTable");
+                Assert.Equal(new[] { "경고" }, Answer(() => page.SearchTextSend(" ", "127.0366,37.5007")));
+                page.SearchTextSend("카페", "127.0366,37.5007");   // 역삼동's centre
+                Assert.Equal(new[] { "역삼중앙카페 194m", "역삼스퀘어 카페 422m" }, found.tbModel.Rows.Select(r => r.Cells["name"].Text + " " + r.Cells["distance"].Text));
+
+                int before = kept.tbModel.Rows.Count;
+                Press(found, "ADDbtn", 0);
+                Assert.Equal("역삼중앙카페 역삼동 736-3", kept.tbModel.Rows.Last().Cells["DisplayName"].Text + " " + kept.tbModel.Rows.Last().Cells["AbbrAddress"].Text);
+                Press(kept, "DELbtn", before);
+                Assert.Equal(before, kept.tbModel.Rows.Count);
+
+                // Asked again from a listing while the tab is open: MainForm leaves text and position, then shows the tab.
+                page.Hide();
+                GlobalData.PlaceStoreSearchText = "초등학교";
+                GlobalData.PlaceStorePosition = "127.0557,37.4819";   // 개포동
+                page.Show();
+                Assert.Equal("개포초등학교", found.tbModel.Rows[0].Cells["name"].Text);
+                Assert.Equal("", GlobalData.PlaceStoreSearchText);
             }
         }
     }
