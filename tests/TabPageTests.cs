@@ -286,5 +286,31 @@ namespace Tests
                 Assert.Equal("", GlobalData.PlaceStoreSearchText);
             }
         }
+
+        [Fact]
+        public void AreaMapShowsTheAreaSelectedWhenTheTabIsShown()
+        {
+            GlobalData.AreaCode = new AreaData();
+            var page = new PlaceMap();
+            Form host = null;
+            Assert.Equal(new[] { "경고" }, Answer(() => host = Host(page)));   // no area chosen yet
+            using (host)
+            {
+                System.Data.DataTable dongs;
+                using (var db = new LiteDAL())
+                {
+                    dongs = db.GetAreaMainData("1168000000");   // 강남구: 개포동, 역삼동
+                }
+                var view = Find<WebView2>(page, "WebView");
+                foreach (System.Data.DataRow dong in dongs.Rows)
+                {
+                    page.Hide();
+                    GlobalData.AreaCode.drArea = dong;
+                    page.Show();
+                    Assert.Equal(new Uri("https://map.kakao.com/link/map/" + dong["TEXT"] + "," + dong["map_y_crdn"] + "," + dong["map_x_crdn"]), view.Source);
+                }
+                Assert.Equal(new Uri("https://map.kakao.com/link/map/역삼동,37.5006,127.0366"), view.Source);
+            }
+        }
     }
 }
