@@ -149,6 +149,7 @@ namespace Tests
                     new MyDataList { articleList = new MyArticleList { articleNo = "T7101", articleName = "역삼마이하우스", tradeTypeName = "전세" }, list = new ArticleList() },
                     new MyDataList { articleList = new MyArticleList { articleNo = "T7102", articleName = "개포마이빌", tradeTypeName = "월세" }, list = new ArticleList() },
                 });
+                db.SetDetailInfoData("SaleVL", "1168010100", "T7103", "역삼동 123-6", "201호");   // a listing saved with its address only
             }
             var page = new MySales();
             using (Host(page))
@@ -165,7 +166,7 @@ namespace Tests
                 // No search text: every saved listing.
                 Find<TextBox>(page, "txtSearch").Text = "";
                 Click(page, "kbtnSearch");
-                Assert.Subset(new HashSet<string>(Column(grid, "articleNo")), new HashSet<string> { "T7101", "T7102" });
+                Assert.Subset(new HashSet<string>(Column(grid, "articleNo")), new HashSet<string> { "T7101", "T7102", "T7103" });
             }
         }
 

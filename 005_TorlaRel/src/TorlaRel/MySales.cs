@@ -47,7 +47,8 @@ namespace TorlaRel
             mySaleTable.DataClear();
             for (int i = 0; i < dtData.Rows.Count; i++)
             {
-                ArticleList art = JsonConvert.DeserializeObject<ArticleList>(dtData.Rows[i]["ArticleData"].ToString());
+                // 상세주소만 저장된 매물은 ArticleData 가 없다
+                ArticleList art = JsonConvert.DeserializeObject<ArticleList>(dtData.Rows[i]["ArticleData"].ToString()) ?? new ArticleList();
 
                 var rowAdd = new Row();
                 rowAdd.Cells.AddRange(new[]

@@ -88,7 +88,7 @@ namespace TorlaRel
             this.splitContainer1.Panel1.Controls.Add(this.placeTable);
             this.splitContainer1.Panel2.Controls.Add(this.savedTable);
             this.splitContainer1.Size = new System.Drawing.Size(1200, 654);
-            this.splitContainer1.SplitterDistance = 800;
+            this.splitContainer1.SplitterDistance = 900;
             this.splitContainer1.TabIndex = 1;
             // 
             // placeTable

@@ -25,19 +25,19 @@ namespace TorlaRel
         {
             InitializeComponent();
 
-            placeTable.GridColumnAdd(new XpTableColumnType { Key = "name", Text = "상호명", Width = 200 });
-            placeTable.GridColumnAdd(new XpTableColumnType { Key = "category", Text = "업종", Width = 150 });
-            placeTable.GridColumnAdd(new XpTableColumnType { Key = "tel", Text = "전화번호", Width = 130 });
-            placeTable.GridColumnAdd(new XpTableColumnType { Key = "roadAddress", Text = "도로명주소", Width = 300 });
+            placeTable.GridColumnAdd(new XpTableColumnType { Key = "name", Text = "상호명", Width = 160 });
+            placeTable.GridColumnAdd(new XpTableColumnType { Key = "category", Text = "업종", Width = 110 });
+            placeTable.GridColumnAdd(new XpTableColumnType { Key = "tel", Text = "전화번호", Width = 120 });
+            placeTable.GridColumnAdd(new XpTableColumnType { Key = "roadAddress", Text = "도로명주소", Width = 250 });
             placeTable.GridColumnAdd(new XpTableColumnType { Key = "distance", Text = "거리", Width = 80 });
-            placeTable.GridColumnAdd(new XpTableColumnType { Key = "bizhourInfo", Text = "영업시간", Width = 130 });
-            placeTable.GridColumnAdd(new XpTableColumnType { Key = "ADDbtn", Text = "추가", Width = 70, columnType = XpColumnType.Button });
+            placeTable.GridColumnAdd(new XpTableColumnType { Key = "bizhourInfo", Text = "영업시간", Width = 110 });
+            placeTable.GridColumnAdd(new XpTableColumnType { Key = "ADDbtn", Text = "추가", Width = 60, columnType = XpColumnType.Button });
             placeTable.GridColumnAdd(new XpTableColumnType { Key = "address", Text = "지번주소", Visible = false });
             placeTable.GridColumnAdd(new XpTableColumnType { Key = "abbrAddress", Text = "약식주소", Visible = false });
 
-            savedTable.GridColumnAdd(new XpTableColumnType { Key = "DisplayName", Text = "주요시설물", Width = 200 });
-            savedTable.GridColumnAdd(new XpTableColumnType { Key = "AbbrAddress", Text = "주소", Width = 150 });
-            savedTable.GridColumnAdd(new XpTableColumnType { Key = "DELbtn", Text = "삭제", Width = 70, columnType = XpColumnType.Button });
+            savedTable.GridColumnAdd(new XpTableColumnType { Key = "DisplayName", Text = "주요시설물", Width = 140 });
+            savedTable.GridColumnAdd(new XpTableColumnType { Key = "AbbrAddress", Text = "주소", Width = 110 });
+            savedTable.GridColumnAdd(new XpTableColumnType { Key = "DELbtn", Text = "삭제", Width = 60, columnType = XpColumnType.Button });
             savedTable.GridColumnAdd(new XpTableColumnType { Key = "Address", Text = "지번주소", Visible = false });
 
             PlaceSavedLoad();
