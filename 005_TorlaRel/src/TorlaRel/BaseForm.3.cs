@@ -1,20 +1,16 @@
 using App.RalriTec;
 using App.GaltaFen;
 using App.GaltaFen.Models;
-using App.IxlemexSockets;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using TorlaRel.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Windows.Forms;
 // 중복 이름이 있는 경우 별칭을 사용합니다.
 using JsonConvert = Newtonsoft.Json.JsonConvert;
-using TorlaRel.ModuleColHeader;
-using TorlaRel.Module;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 

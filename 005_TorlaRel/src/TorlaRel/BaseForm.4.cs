@@ -230,7 +230,7 @@ namespace TorlaRel
             // saved.
             if (address == string.Empty)
             {
-                ControlCommon.AlertMsg(mForm, "죄송합니다. 주소를 찾을수 없습니다.", enmType.Warring);
+                ControlCommon.AlertMsg(mForm, "죄송합니다. 주소를 찾을수 없습니다.", enmType.Warning);
                 return;
             }
 

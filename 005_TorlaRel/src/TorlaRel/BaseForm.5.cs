@@ -9,7 +9,6 @@ using App.NorbeRex;
 using App.RalriTec;
 using App.GaltaFen;
 using App.GaltaFen.Models;
-using App.GaltaFen.Office;
 
 namespace TorlaRel
 {
@@ -294,7 +293,7 @@ namespace TorlaRel
             // 
             // psDeatilOption
             // 
-            psDeatilOption.enumSaleType = EnumSaleType.Personal;
+            psDeatilOption.enumSaleType = EnumSaleType.Default;
             psDeatilOption.Font = new Font("맑은 고딕", 12F, FontStyle.Regular, GraphicsUnit.Point, 129);
             psDeatilOption.Location = new Point(90, 5);
             psDeatilOption.Margin = new Padding(0, 5, 5, 5);

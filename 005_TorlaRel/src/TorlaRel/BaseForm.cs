@@ -181,7 +181,7 @@ namespace TorlaRel
 
             if(item.BookMark == "1")
             {
-                JrowInfo.RowStyle = new RowStyle();
+                JrowInfo.RowStyle = new App.GaltaFen.Models.RowStyle();
                 JrowInfo.RowStyle.BackColor =  Color.FromArgb(200, 255, 227);
             }
 
@@ -211,7 +211,7 @@ namespace TorlaRel
             // In 네이버 mode exactly one checked complex row is needed, because its number and name
             // name the file. In other modes only the area name is used and the complex code stays
             // empty.
-            if(this.enumSale == EnumSaleType.네이버)
+            if(this.enumSale == EnumSaleType.SaleAPT)
             {
                 List<Row> selRow = SelectRowFind();
 

@@ -17,5 +17,22 @@ namespace TorlaRel
         {
             return true;
         }
+
+        // The listing screens' calls (BaseForm), until MainForm.cs joins.
+        public void StatusTickMsg(string msg, enmType eType)
+        {
+        }
+
+        public void SetSearchStatusCount(string msg)
+        {
+        }
+
+        public void LeftDockDataViewer(string sUrl)
+        {
+        }
+
+        public void MainPageDockOpenFocus(string strTag, string sTitle, string SendData, string SendData2 = "")
+        {
+        }
     }
 }
