@@ -28,7 +28,8 @@ namespace StandInServer
             Route("GET", "/api/search", PlaceSearch);
         }
 
-        private static string[] Words(string text) => text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        /// <summary>The words of a search text; a listing's address comes as "[name dong] address".</summary>
+        private static string[] Words(string text) => text.Split(new[] { ' ', '[', ']' }, StringSplitOptions.RemoveEmptyEntries);
 
         /// <summary>SaleDocData: the properties whose lot or road address holds every word of swrd.</summary>
         private object DocSearch(Request r, Match m)

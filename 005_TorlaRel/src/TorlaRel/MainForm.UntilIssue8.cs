@@ -18,8 +18,21 @@ namespace TorlaRel
             return true;
         }
 
-        // Called by the tab pages (issue 7): FavoriForm and MySales on a double-click.
+        // The listing screens' calls (BaseForm), until MainForm.cs joins; LeftDockDataViewer also
+        // FavoriForm's and MySales' (issue 7).
+        public void StatusTickMsg(string msg, enmType eType)
+        {
+        }
+
+        public void SetSearchStatusCount(string msg)
+        {
+        }
+
         public void LeftDockDataViewer(string sUrl)
+        {
+        }
+
+        public void MainPageDockOpenFocus(string strTag, string sTitle, string SendData, string SendData2 = "")
         {
         }
 
