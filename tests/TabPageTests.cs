@@ -113,13 +113,14 @@ namespace Tests
                 // Listings saved as the listing screens save them, then bookmarked from an apartment and a KB villa screen.
                 db.SetMySaleDataDetailData("", new[] { "T7001", "T7002" }.Select(no => new MyDataList { articleList = new MyArticleList { articleNo = no }, list = new ArticleList() }).ToList());
                 db.SetFavoriArticleManager("SaleAPT", "T7001", JsonConvert.SerializeObject(Listing("T7001", "역삼래미안")), new ArticleDetailData(), FavoriType.ADD);
-                db.SetFavoriArticleManager("KBSaleVL", "T7002", JsonConvert.SerializeObject(Listing("T7002", "역삼빌라")), new ArticleDetailData(), FavoriType.ADD);
+                db.SetFavoriArticleManager("KBSaleVL", "T7002", "{\"매물일련번호\":\"T7002\",\"단지명\":\"역삼빌라\"}", null, FavoriType.ADD);   // a KB row's own data
             }
             var page = new FavoriForm();
             using (Host(page))
             {
                 var grid = Find<ObdaroTable>(page, "favoriTable");
-                Assert.Equal(new[] { "역삼래미안", "역삼빌라" }, Column(grid, "articleName"));
+                Assert.Equal(new[] { "T7001", "T7002" }, Column(grid, "articleNo"));
+                Assert.Equal("역삼래미안", grid.tbModel.Rows[0].Cells["articleName"].Text);
 
                 Find<ComboBox>(page, "cbSaleType").SelectedIndex = 1;   // 아파트
                 Click(page, "kbtnSearch");

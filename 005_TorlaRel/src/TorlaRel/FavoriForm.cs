@@ -176,7 +176,7 @@ namespace TorlaRel
                 rowAdd.Cells.AddRange(new[]
                 {
                     new Cell("CHK", string.Empty),
-                    new Cell("articleNo", art.articleNo, favoriTable.centerStyle),
+                    new Cell("articleNo", dtData.Rows[i]["ArticleNo"].ToString(), favoriTable.centerStyle),
                     new Cell("articleName", art.articleName, favoriTable.leftStyle),
                     new Cell("tradeTypeName", art.tradeTypeName, favoriTable.centerStyle),
                     new Cell("dealOrWarrantPrc", art.dealOrWarrantPrc, favoriTable.rightStyle),
