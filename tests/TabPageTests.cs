@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using System.IO;
 using App.GaltaFen;
 using App.GaltaFen.Models;
 using App.RalriTec;
