@@ -32,6 +32,8 @@ namespace Tests
             {
                 GlobalData.user = new UserLoginData { UserID = "demo", SiteAuthCD = "1" };
                 GlobalData.AreaCode = new AreaData();
+                // Shown, MainForm would open its login window (MainForm_Load); the screens need it only as the open main window.
+                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "MainForm_Load");
                 main.Show();
                 GlobalData.mMainForm = main;
                 Form = form;

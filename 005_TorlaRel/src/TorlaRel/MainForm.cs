@@ -227,9 +227,9 @@ namespace TorlaRel
             form.TopLevel = false;
             form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             form.Dock = System.Windows.Forms.DockStyle.Fill;
-            form.Show();
             pageMain.Parent = this;
             pageMain.Controls.Add(form);
+            form.Show();
             pageMain.ClearFlags(KryptonPageFlags.DockingAllowDocked | KryptonPageFlags.DockingAllowWorkspace | KryptonPageFlags.DockingAllowNavigator | KryptonPageFlags.DockingAllowClose | KryptonPageFlags.DockingAllowDropDown | KryptonPageFlags.AllowConfigSave | KryptonPageFlags.AllowPageReorder);
 
             return pageMain;
@@ -562,6 +562,7 @@ namespace TorlaRel
                             Process.Start(procInfo);
 
                             Application.Exit();
+                            return;
                         }
                     }
                 }
