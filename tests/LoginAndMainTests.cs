@@ -80,6 +80,26 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void AWarningOverADialogLeavesTheFinalizersNoFormOfIt()
+        {
+            // KB login with both fields empty: its warning is shown over the dialog. Under Mono the box was left owned by
+            // the dialog, and the finalizers later laid the dialog out after its fonts were gone, which ended the program.
+            var said = new List<string>();
+            var kb = new KBLogin();
+            Answering(f =>
+            {
+                if (BoxText(f) != null) said.Add(BoxText(f));
+                else Field<Button>(f, "btnLogin").PerformClick();
+                f.Close();
+            }, () => kb.ShowDialog());
+            Assert.Equal(new[] { "아이디와 비밀번호를 입력해주세요." }, said);
+            Assert.Empty(kb.OwnedForms);
+            kb = null;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         /// <summary>Raises the control's Click as a click on it does.</summary>
         private static void Click(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });

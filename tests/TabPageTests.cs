@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using App.GaltaFen;
 using App.GaltaFen.Models;
 using App.RalriTec;
+using ComponentFactory.Krypton.Toolkit;
 using ClosedXML.Excel;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
@@ -111,16 +112,20 @@ namespace Tests
             {
                 db.SetFavoriArticleDel(null);
                 // Listings saved as the listing screens save them, then bookmarked from an apartment and a KB villa screen.
-                db.SetMySaleDataDetailData("", new[] { "T7001", "T7002" }.Select(no => new MyDataList { articleList = new MyArticleList { articleNo = no }, list = new ArticleList() }).ToList());
+                db.SetMySaleDataDetailData("", new[] { "T7001", "7002" }.Select(no => new MyDataList { articleList = new MyArticleList { articleNo = no }, list = new ArticleList() }).ToList());
                 db.SetFavoriArticleManager("SaleAPT", "T7001", JsonConvert.SerializeObject(Listing("T7001", "역삼래미안")), new ArticleDetailData(), FavoriType.ADD);
-                db.SetFavoriArticleManager("KBSaleVL", "T7002", "{\"매물일련번호\":\"T7002\",\"단지명\":\"역삼빌라\"}", null, FavoriType.ADD);   // a KB row's own data
+                // A KB row keeps KB's own data, as KBSaleDataRow serialises it.
+                var kb = new AptSalePropertyList { 매물일련번호 = 7002, 매물명 = "대림빌라", 매물거래구분 = "3", 매물거래구분명 = "월세", 월세보증금 = 2000, 월세가 = 70, 해당층수 = "3", 총층수 = 5, 공급면적 = "46.2", 전용면적 = 36, 중개업소명 = "역삼공인중개사사무소" };
+                db.SetFavoriArticleManager("KBSaleVL", "7002", JsonConvert.SerializeObject(kb), null, FavoriType.ADD);
             }
             var page = new FavoriForm();
             using (Host(page))
             {
                 var grid = Find<ObdaroTable>(page, "favoriTable");
-                Assert.Equal(new[] { "T7001", "T7002" }, Column(grid, "articleNo"));
-                Assert.Equal("역삼래미안", grid.tbModel.Rows[0].Cells["articleName"].Text);
+                Assert.Equal(new[] { "7002", "T7001" }, Column(grid, "articleNo"));
+                Assert.Equal("역삼래미안", grid.tbModel.Rows[1].Cells["articleName"].Text);
+                Assert.Equal(new[] { "대림빌라 ", "월세", "2000", "70", "46.2", "36", "3/5", "역삼공인중개사사무소" },
+                             new[] { "articleName", "tradeTypeName", "dealOrWarrantPrc", "rentPrc", "area1", "area2", "floorInfo", "realtorName" }.Select(key => grid.tbModel.Rows[0].Cells[key].Text));
 
                 Find<ComboBox>(page, "cbSaleType").SelectedIndex = 1;   // 아파트
                 Click(page, "kbtnSearch");
@@ -129,7 +134,7 @@ namespace Tests
                 Find<ComboBox>(page, "cbSaleType").SelectedIndex = 0;
                 Click(page, "kbtnSearch");
                 Assert.Equal(new[] { "경고" }, Answer(() => Click(page, "kbtnDelete")));
-                grid.tbModel.Rows[1].Cells[0].Checked = true;
+                grid.tbModel.Rows[0].Cells[0].Checked = true;
                 Click(page, "kbtnDelete");
                 Assert.Equal(new[] { "T7001" }, Column(grid, "articleNo"));
 
@@ -298,20 +303,20 @@ namespace Tests
             Assert.Equal(new[] { "경고" }, Answer(() => host = Host(page)));   // no area chosen yet
             using (host)
             {
-                System.Data.DataTable dongs;
-                using (var db = new LiteDAL())
-                {
-                    dongs = db.GetAreaMainData("1168000000");   // 강남구: 개포동, 역삼동
-                }
                 var view = Find<WebView2>(page, "WebView");
-                foreach (System.Data.DataRow dong in dongs.Rows)
+                // An admin picks from tb_area's rows (개포동 first); a regular user from the user's areas, codes and names only (역삼동).
+                foreach (var user in new[] { ("1", "개포동,37.4783,127.0574"), ("2", "역삼동,37.5006,127.0366") })
                 {
+                    GlobalData.user = new UserLoginData { SiteAuthCD = user.Item1 };
+                    GlobalData.userAreaList = new List<UserAreaList> { new UserAreaList { AreaMainCD = "1100000000", AreaMainNM = "서울특별시", AreaSubCD = "1168000000", AreaSubNM = "강남구", AreaDetailCD = "1168010100", AreaDetailNM = "역삼동" } };
+                    var combos = new[] { new KryptonComboBox(), new KryptonComboBox(), new KryptonComboBox() };
+                    new AreaComboMgr(combos[0], combos[1], combos[2]);
+                    foreach (var combo in combos) combo.SelectedIndex = 1;
                     page.Hide();
-                    GlobalData.AreaCode.drArea = dong;
                     page.Show();
-                    Assert.Equal(new Uri("https://map.kakao.com/link/map/" + dong["TEXT"] + "," + dong["map_y_crdn"] + "," + dong["map_x_crdn"]), view.Source);
+                    Assert.Equal(new Uri("https://map.kakao.com/link/map/" + user.Item2), view.Source);
                 }
-                Assert.Equal(new Uri("https://map.kakao.com/link/map/역삼동,37.5006,127.0366"), view.Source);
+                GlobalData.user = null;
             }
         }
     }

@@ -7,10 +7,10 @@ namespace TorlaRel
     /// </summary>
     public class ConfigMgr
     {
-        /// <summary>The setting, or DefaultValue when the key is absent.</summary>
+        /// <summary>The setting as the config file holds it now (ConfigAppSave writes there), or DefaultValue when the key is absent.</summary>
         public string ConfigAppDataManager(string key, string DefaultValue)
         {
-            return ConfigurationManager.AppSettings[key] ?? DefaultValue;
+            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value ?? DefaultValue;
         }
 
         /// <summary>Adds or sets the key in the config file and reloads appSettings.</summary>

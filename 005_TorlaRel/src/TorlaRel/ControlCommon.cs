@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TorlaRel
@@ -31,7 +32,13 @@ namespace TorlaRel
                                 : type == enmType.Warning ? MessageBoxIcon.Warning
                                 : type == enmType.Error ? MessageBoxIcon.Error
                                 : MessageBoxIcon.Information;
-            return MessageBox.Show(owner?.TopLevelControl, msg, titles[(int)type], buttons, icon);
+            Form top = owner?.TopLevelControl as Form;
+            Form[] before = top?.OwnedForms;
+            DialogResult result = MessageBox.Show(top, msg, titles[(int)type], buttons, icon);
+            // Under Mono the box is a form that top owns and nothing disposes: its finalizer would
+            // later lay top out after top's fonts are gone. It goes now.
+            foreach (Form box in top?.OwnedForms.Except(before) ?? Enumerable.Empty<Form>()) box.Dispose();
+            return result;
         }
     }
 }

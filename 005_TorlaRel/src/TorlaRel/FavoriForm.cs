@@ -4,6 +4,7 @@ using App.GaltaFen.Models;
 using App.RalriTec;
 using ComponentFactory.Krypton.Toolkit;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -169,8 +170,33 @@ namespace TorlaRel
             for (int i = 0; i < dtData.Rows.Count; i++)
             {
                 ArticleList art = JsonConvert.DeserializeObject<ArticleList>(dtData.Rows[i]["ArticleData"].ToString());
+                ArticleDetailData detail = JsonConvert.DeserializeObject<ArticleDetailData>(dtData.Rows[i]["ArticleDetailData"].ToString());
+                string[] area = { art.area1.ToString(), art.area2.ToString() };
+                JObject kb = JsonConvert.DeserializeObject<JObject>(dtData.Rows[i]["ArticleData"].ToString());
+                if (kb?["매물일련번호"] != null)
+                {
+                    // KB 매물은 KB 화면의 자료(AptSalePropertyList/OfficeSalePropertyList 의 이름)로 저장되어 있다: KB 화면의 셀 값(KBSaleDataRow)으로 옮긴다
+                    string trade = (string)kb["매물거래구분"];
+                    art = new ArticleList
+                    {
+                        articleNo = (string)kb["매물일련번호"],
+                        articleName = ((string)kb["단지명"] ?? (string)kb["매물명"]) + " " + (string)kb["건물동명"],
+                        tradeTypeName = (string)kb["매물거래구분명"],
+                        dealOrWarrantPrc = (string)kb[trade == "1" ? "매매가" : trade == "2" ? "전세가" : "월세보증금"],
+                        rentPrc = trade == "3" ? (string)kb["월세가"] : "0",
+                        floorInfo = string.Format("{0}/{1}", kb["해당층수"], kb["총층수"]),
+                        realtorName = (string)kb["중개업소명"]
+                    };
+                    area = new[] { (string)kb["공급면적"], (string)kb["전용면적"] };
+                    detail = new ArticleDetailData
+                    {
+                        articleDetail = new ArticleDetail { articleNo = art.articleNo, articleName = (string)kb["단지명"] ?? (string)kb["매물명"], tradeTypeName = art.tradeTypeName },
+                        articleAddition = new ArticleAddition { buildingName = (string)kb["건물동명"], floorInfo = art.floorInfo },
+                        articleSpace = new ArticleSpace { supplySpace = (double?)kb["공급면적"] ?? 0, exclusiveSpace = (double?)kb["전용면적"] ?? 0 }
+                    };
+                }
                 articleList.Add(art);
-                articleDetailList.Add(JsonConvert.DeserializeObject<ArticleDetailData>(dtData.Rows[i]["ArticleDetailData"].ToString()));
+                articleDetailList.Add(detail);
 
                 var rowAdd = new Row();
                 rowAdd.Cells.AddRange(new[]
@@ -181,8 +207,8 @@ namespace TorlaRel
                     new Cell("tradeTypeName", art.tradeTypeName, favoriTable.centerStyle),
                     new Cell("dealOrWarrantPrc", art.dealOrWarrantPrc, favoriTable.rightStyle),
                     new Cell("rentPrc", art.rentPrc, favoriTable.rightStyle),
-                    new Cell("area1", art.area1.ToString(), favoriTable.centerStyle),
-                    new Cell("area2", art.area2.ToString(), favoriTable.centerStyle),
+                    new Cell("area1", area[0], favoriTable.centerStyle),
+                    new Cell("area2", area[1], favoriTable.centerStyle),
                     new Cell("floorInfo", art.floorInfo, favoriTable.centerStyle),
                     new Cell("realtorName", art.realtorName, favoriTable.leftStyle)
                 });

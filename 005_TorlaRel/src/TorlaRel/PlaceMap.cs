@@ -1,6 +1,7 @@
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.Data;
+using System.Linq;
 
 namespace TorlaRel
 {
@@ -33,7 +34,13 @@ namespace TorlaRel
             DataRow drArea = GlobalData.AreaCode?.drArea;
             if (this.Visible && drArea != null)
             {
-                mapViewer.WebView.Source = new Uri(string.Format("https://map.kakao.com/link/map/{0},{1},{2}", drArea["TEXT"], drArea["map_y_crdn"], drArea["map_x_crdn"]));
+                // 좌표는 tb_area 의 같은 지역 코드에서 읽는다 (일반 사용자의 동 목록은 사용자 지역의 코드와 이름뿐이다)
+                DataRow area;
+                using (LiteDAL db = new LiteDAL())
+                {
+                    area = db.GetAreaMainData(GlobalData.AreaCode.AreaSub).Rows.Cast<DataRow>().First(r => r["VALUE"].ToString() == drArea["VALUE"].ToString());
+                }
+                mapViewer.WebView.Source = new Uri(string.Format("https://map.kakao.com/link/map/{0},{1},{2}", area["TEXT"], area["map_y_crdn"], area["map_x_crdn"]));
             }
         }
     }

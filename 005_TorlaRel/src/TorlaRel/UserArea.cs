@@ -242,6 +242,7 @@ namespace TorlaRel
                         // Global data is replaced only after the server reports success, so a
                         // failed save leaves it unchanged.
                         GlobalData.user.userAreaLists = UserAreaLists;
+                        GlobalData.userAreaList = UserAreaLists;   // the area pickers read this list
                         ControlCommon.AlertMsg(mForm, "사용자 지역을 수정하였습니다.", enmType.Info);
                         this.DialogResult = DialogResult.OK;
                         // Close raises FormClosing, which restores SiteAuthCD on this path too.

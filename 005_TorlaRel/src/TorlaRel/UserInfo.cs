@@ -32,10 +32,11 @@ namespace TorlaRel
             lblUserInfo.Text = "아이디 : " + user.USER_ID + "\r\n이름 : " + user.USER_NM + "\r\n전화번호 : " + user.USERTEL + "\r\n이메일 : " + user.EMAIL
                              + "\r\n상호 : " + user.CORPNAME + "\r\n사업자번호 : " + user.CORPNUMBER + "\r\n계약만료일 : " + user.TERMDT
                              + "\r\n구매지역수 : " + user.BuyAreaCount;
-            txtNaverID.Text = user.NAVER_ID;
-            txtCashgateNum1.Text = user.CashgateNum1;
-            txtCashgateNum2.Text = user.CashgateNum2;
-            txtCashgatePw.Text = user.CashgatePw;
+            // 프로그램이 쓰고 있는 값 (로그인 정보, 저장하면 고친 값)
+            txtNaverID.Text = GlobalData.NaverUserID;
+            txtCashgateNum1.Text = GlobalData.CashgateNum1;
+            txtCashgateNum2.Text = GlobalData.CashgateNum2;
+            txtCashgatePw.Text = GlobalData.CashgatePw;
         }
 
         private void kbtnSave_Click(object sender, EventArgs e)

@@ -396,7 +396,7 @@ namespace App.GaltaFen
                 string t = line.Trim();
 
                 // (1) 일반 마크다운 라인: "**주소:** 서울시 ..." 또는 "주소: ..."
-                var m = Regex.Match(t, @"^(?:\*\*\s*)?(?:주소|Address)\s*(?:\*\*)?\s*:\s*(.+)$", RegexOptions.IgnoreCase);
+                var m = Regex.Match(t, @"^(?:\*\*\s*)?(?:주소|Address)\s*(?:\*\*)?\s*:\s*(?:\*\*)?\s*(.+)$", RegexOptions.IgnoreCase);
                 if (m.Success) return m.Groups[1].Value.Trim();
             }
             return null;
