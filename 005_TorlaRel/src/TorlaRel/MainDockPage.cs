@@ -130,6 +130,7 @@ namespace TorlaRel
                     KBLogin frmLogin = new KBLogin();
                     frmLogin.Focus();
                     frmLogin.ShowDialog();
+                    frmLogin.Dispose();
 
                     ConfigMgr cm = new ConfigMgr();
                     // The update notes appear only while FirstTime reads "0". The value is written

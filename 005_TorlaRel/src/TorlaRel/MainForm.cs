@@ -167,6 +167,7 @@ namespace TorlaRel
                 UserArea Frm = new UserArea();
                 Frm.Owner = this;
                 Frm.ShowDialog();
+                Frm.Dispose();
             }
 
             using (TableCheck tC = new TableCheck())
@@ -428,6 +429,7 @@ namespace TorlaRel
 
             form.Owner = this;
             form.ShowDialog();
+            form.Dispose();
 
             if (btn.Tag.ToString().IndexOf("Favori.Main") == 0)
             {
