@@ -177,10 +177,11 @@ namespace TorlaRel
                 {
                     // KB 매물은 KB 화면의 자료(AptSalePropertyList/OfficeSalePropertyList 의 이름)로 저장되어 있다: KB 화면의 셀 값(KBSaleDataRow)으로 옮긴다
                     string trade = (string)kb["매물거래구분"];
+                    string name = (string)kb["단지명"] ?? (string)kb["매물명"];
                     art = new ArticleList
                     {
                         articleNo = (string)kb["매물일련번호"],
-                        articleName = ((string)kb["단지명"] ?? (string)kb["매물명"]) + " " + (string)kb["건물동명"],
+                        articleName = name + " " + (string)kb["건물동명"],
                         tradeTypeName = (string)kb["매물거래구분명"],
                         dealOrWarrantPrc = (string)kb[trade == "1" ? "매매가" : trade == "2" ? "전세가" : "월세보증금"],
                         rentPrc = trade == "3" ? (string)kb["월세가"] : "0",
@@ -190,7 +191,7 @@ namespace TorlaRel
                     area = new[] { (string)kb["공급면적"], (string)kb["전용면적"] };
                     detail = new ArticleDetailData
                     {
-                        articleDetail = new ArticleDetail { articleNo = art.articleNo, articleName = (string)kb["단지명"] ?? (string)kb["매물명"], tradeTypeName = art.tradeTypeName },
+                        articleDetail = new ArticleDetail { articleNo = art.articleNo, articleName = name, tradeTypeName = art.tradeTypeName },
                         articleAddition = new ArticleAddition { buildingName = (string)kb["건물동명"], floorInfo = art.floorInfo },
                         articleSpace = new ArticleSpace { supplySpace = (double?)kb["공급면적"] ?? 0, exclusiveSpace = (double?)kb["전용면적"] ?? 0 }
                     };
