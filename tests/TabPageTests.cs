@@ -254,6 +254,11 @@ namespace Tests
                     GlobalData.CashgatePw = "wrong";
                     Assert.Equal(new[] { "오류" }, Answer(() => Click(page, "kbtnIssue")));
                     Assert.False(File.Exists(Issued("1146-2006-012346_A.pdf")));
+
+                    // A property the reply gives no building name (null): the plain address, no empty brackets.
+                    var order = new DocPDFData();
+                    order.DocAdd("B2", "건물", "", "서울특별시 강남구 역삼동 736-1", "", "", "", "", null);
+                    Assert.Equal("서울특별시 강남구 역삼동 736-1", order.OptionB2.Address1);
                 }
             }
             finally

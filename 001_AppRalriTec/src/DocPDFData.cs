@@ -62,8 +62,8 @@ namespace App.RalriTec
                     OptionB1.DjType = new List<string>() { isBuildingB1 ? "일반(단독주택)" : "집합(아파트,연립주택 등)" };
                     OptionB1.DJGubun = new List<string>() { isBuildingB1 ? "일반" : "표제부" };
                     // If buldname is "Y" and sAD1 is "X", Address1 becomes "X [Y]". If buldname is
-                    // empty, Address1 is sAD1, or "" when sAD1 is null.
-                    OptionB1.Address1 = buldname != string.Empty ? sAD1 + " [" + buldname + "]" : (sAD1 ?? "");
+                    // empty or null, Address1 is sAD1, or "" when sAD1 is null.
+                    OptionB1.Address1 = !string.IsNullOrEmpty(buldname) ? sAD1 + " [" + buldname + "]" : (sAD1 ?? "");
                     OptionB1.Address2 = sAD2;
                     OptionB1.Address3 = sAD3;
                     OptionB1.Address4 = sAD4;
@@ -77,7 +77,7 @@ namespace App.RalriTec
                     OptionB2.DJGubun = new List<string>() { isBuildingB2 ? "일반" : "전유부" };
                     // Uses the same address rule as B1. Only the division value differs from B1
                     // for collective buildings.
-                    OptionB2.Address1 = buldname != string.Empty ? sAD1 + " [" + buldname + "]" : (sAD1 ?? "");
+                    OptionB2.Address1 = !string.IsNullOrEmpty(buldname) ? sAD1 + " [" + buldname + "]" : (sAD1 ?? "");
                     OptionB2.Address2 = sAD2;
                     OptionB2.Address3 = sAD3;
                     OptionB2.Address4 = sAD4;

@@ -13,7 +13,7 @@ namespace App.FenteLix
 
             // An existing shortcut with this name is left untouched, so a moved install keeps the
             // old target.
-            if (!File.Exists(path + "/IxlemexAD.lnk"))
+            if (!System.IO.File.Exists(path + "/IxlemexAD.lnk"))
             {
                 // Creates WshShell through COM by its class ID.
                 var shDesktop = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
