@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
+using System.Threading.Tasks;
 using App.NorbeRex;
 using DorbeRa;
 using Xunit;
@@ -22,6 +23,8 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(src, "sub"));
             File.WriteAllText(Path.Combine(src, "a.txt"), "new a");
             File.WriteAllText(Path.Combine(src, "sub", "b.txt"), "new b");
+            for (int i = 0; i < 100; i++)
+                File.WriteAllText(Path.Combine(src, "f" + i + ".txt"), "f" + i);
             string zip = Path.Combine(TestEnv.FilesDir, "update.zip");
             File.Delete(zip);
             ZipFile.CreateFromDirectory(src, zip);
@@ -29,6 +32,10 @@ namespace Tests
             string appDir = Path.Combine(Path.GetTempPath(), "upd-app-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(appDir);
             File.WriteAllText(appDir + "a.txt", "old a");
+            // What an update that stopped after unpacking leaves behind.
+            string left = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateFile", "WinApp", "update");
+            Directory.CreateDirectory(left);
+            File.WriteAllText(Path.Combine(left, "a.txt"), "left a");
 
             using (var form = new Form1 { AppDir = appDir })
             {
@@ -40,7 +47,19 @@ namespace Tests
 
             Assert.Equal("new a", File.ReadAllText(appDir + "a.txt"));
             Assert.Equal("new b", File.ReadAllText(Path.Combine(appDir, "sub", "b.txt")));
+            Assert.Equal(101, Directory.GetFiles(appDir).Length);
             Assert.False(Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "UpdateFile"));
+        }
+
+        [Fact]
+        public void Step1EndsWhenTheProcessNameSettingIsMissing()
+        {
+            // The tests' App.config has no CheckProcessName: the check fails before it matches or ends any process.
+            using (var form = new Form1())
+            {
+                typeof(Form1).GetProperty("cLog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new AppLog("update"));
+                Assert.True(Task.Run(() => form.Step1_ProecessCheck()).Wait(10000));
+            }
         }
     }
 }

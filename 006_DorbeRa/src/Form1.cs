@@ -36,7 +36,15 @@ namespace DorbeRa
             {
                 this.Invoke(new Action(() => 
                 {
-                    PageSetting();
+                    try
+                    {
+                        PageSetting();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("업데이트 중 오류가 발생하였습니다." + Environment.NewLine + ex.Message);
+                        System.Windows.Forms.Application.Exit();
+                    }
                 }));
             });
         }
@@ -96,6 +104,7 @@ namespace DorbeRa
                 catch (Exception ex)
                 {
                     this.AddLog("[Error] " + ex.Message);
+                    gnCheckChk = false;
                 }
                 
             }
@@ -118,12 +127,18 @@ namespace DorbeRa
                 Directory.CreateDirectory(strDir);
             }
 
-            WebClient wc = new WebClient();
-            wc.DownloadFileCompleted += new AsyncCompletedEventHandler(fileDownloadCompleted);
-            wc.DownloadFile(new Uri(ConfigurationManager.AppSettings["WebHostType"]+"://"+ConfigurationManager.AppSettings["WebDownLoadUrl"]+ConfigurationManager.AppSettings["WebDownLoadUrlDetail"]), strDir + @"\update.zip");
+            using (WebClient wc = new WebClient())
+            {
+                wc.DownloadFileCompleted += new AsyncCompletedEventHandler(fileDownloadCompleted);
+                wc.DownloadFile(new Uri(ConfigurationManager.AppSettings["WebHostType"]+"://"+ConfigurationManager.AppSettings["WebDownLoadUrl"]+ConfigurationManager.AppSettings["WebDownLoadUrlDetail"]), strDir + @"\update.zip");
+            }
             AddLog("Step2. 업데이트 파일 다운로드 완료");
 
             AddLog("Step2. 업데이트 파일 압축해제시작....");
+            if (Directory.Exists(saveFullName))
+            {
+                Directory.Delete(saveFullName, true);
+            }
             ZipFile.ExtractToDirectory(downFullName, saveFullName);
             AddLog("Step2. 업데이트 파일 압축 해제 완료");
 
@@ -189,7 +204,7 @@ namespace DorbeRa
 
                 string dest = Path.Combine(destFolder, name);
                 File.Copy(file, dest, true);
-                this.gnProgress.Value += 1;
+                this.gnProgress.Increment(1);
 
                 AddLog(file + " 파일 복사");
             }
@@ -200,7 +215,7 @@ namespace DorbeRa
             {
                 string name = Path.GetFileName(folder);
                 string dest = Path.Combine(destFolder, name);
-                this.gnProgress.Value += 1;
+                this.gnProgress.Increment(1);
                 CopyDirectory(folder, dest);
             }
         }
