@@ -1,6 +1,9 @@
+using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.GaltaFen;
 using Xunit;
@@ -35,6 +38,24 @@ namespace Tests
             Assert.Matches("<span style=\"font-weight:800;[^\"]+\">굵게</span> <span style=\"font-style:italic;[^\"]+\">기울임</span> <code style=\"[^\"]+\">코드</code>", m.Segments[0]);
             Assert.DoesNotMatch("<(h1|blockquote|hr|pre|strong|em)\\b", body);
             Assert.Contains($"color:{h1Color};line-height:1.35;'>첫 제목</p>", m.HtmlFullFragment);
+        }
+
+        [Fact]
+        public async Task AutoComposeKeepsEveryQuoteInOrderAndAnEarlyClickDoesNothing()
+        {
+            var md = "# 제목\n\n앞\n\n> 첫 인용\n\n중간\n\n> 둘째 인용\n\n```\ncode\n```\n\n뒤\n";
+            using (var f = new BlogContentsForm(md))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                // Before Form_Load has made the preview core, a click returns without an exception.
+                await (Task)typeof(BlogContentsForm).GetMethod("AutoComposeIntoNaverAsync", flags).Invoke(f, new object[] { false, true, true, null });
+
+                var material = MdIngestor.Build(md, BlogTheme.Plain);
+                var plan = (IEnumerable)typeof(BlogContentsForm).GetMethod("BuildPlan", flags).Invoke(f, new object[] { material, true, true, null });
+                string Field(object step, string name) => step.GetType().GetField(name).GetValue(step).ToString();
+                var steps = plan.Cast<object>().Select(s => (Field(s, "AsQuote") == "True" ? "Q:" : "H:") + Regex.Replace(Regex.Replace(Field(s, "Html"), "<[^>]+>", " "), "\\s+", " ").Trim());
+                Assert.Equal(new[] { "H:앞", "Q:첫 인용", "H:중간", "Q:둘째 인용", "H:code 뒤" }, steps);
+            }
         }
 
         [Fact]

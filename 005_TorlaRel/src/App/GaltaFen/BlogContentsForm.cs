@@ -182,8 +182,9 @@ namespace App.GaltaFen
         private async Task AutoComposeIntoNaverAsync(bool insertNotice, bool tryMakeQuotes, bool tryInsertDividers, string tryInsertPlace)
         {
             // This repeats the theme lookup in ExportHtmlToClipboardAsync; keep the two mappings
-            // in step. It assumes the preview core exists, which is only true once Form_Load has
-            // finished.
+            // in step. Like it, it does nothing while the preview core is missing, before Form_Load
+            // has finished or when it failed.
+            if (webViewPreview.CoreWebView2 == null) return;
             var theme = await webViewPreview.CoreWebView2.ExecuteScriptAsync("window.__getTheme && window.__getTheme();");
             theme = TrimJson(theme);
             var t = BlogTheme.Plain;
@@ -309,7 +310,6 @@ namespace App.GaltaFen
                             RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     }
                     bool hasDividerMarker = false;
-                    bool hasQuoteMarker = false;
 
                     // 구분선 마커
                     if (tryInsertDividers && (Regex.IsMatch(raw, @"<hr\b", RegexOptions.IgnoreCase)
@@ -325,27 +325,26 @@ namespace App.GaltaFen
                     if (tryMakeQuotes && (Regex.IsMatch(raw, @"<blockquote\b", RegexOptions.IgnoreCase)
                                           || Regex.IsMatch(raw, @"data-bq\s*=\s*['""]?1", RegexOptions.IgnoreCase)))
                     {
-                        // 첫 번째 blockquote/마커 div 블록만 따로 추출
-                        var m = Regex.Match(raw, @"<(blockquote|div)\b[^>]*(?:data-bq\s*=\s*['""]?1['""]?)?[^>]*>(.*?)</\1>",
-                            RegexOptions.IgnoreCase | RegexOptions.Singleline);
-
-                        if (m.Success)
+                        // blockquote/마커 div 블록마다 따로 추출 (마커 없는 div는 주변 내용)
+                        int last = 0;
+                        foreach (Match m in Regex.Matches(raw, @"<(blockquote|div(?=[^>]*data-bq\s*=\s*['""]?1))\b[^>]*>(.*?)</\1>",
+                            RegexOptions.IgnoreCase | RegexOptions.Singleline))
                         {
-                            // 블록 외 주변 내용은 그대로 HTML로 넣음
-                            string outer = Regex.Replace(raw, @"<(blockquote|div)\b[^>]*(?:data-bq\s*=\s*['""]?1['""]?)?[^>]*>.*?</\1>",
-                                                            "", RegexOptions.IgnoreCase | RegexOptions.Singleline).Trim();
+                            // 블록 앞의 주변 내용은 그대로 HTML로, 순서대로 넣음
+                            string outer = raw.Substring(last, m.Index - last).Trim();
                             if (!string.IsNullOrWhiteSpace(outer))
                                 plan.Add(new Step { Type = Step.Kind.Html, Html = outer, AsQuote = false });
 
                             // 인용문은 별도 Step으로 (내부 HTML을 문단단위 HTML로)
                             string innerHtml = m.Groups[2].Value;
                             plan.Add(new Step { Type = Step.Kind.Html, Html = innerHtml, AsQuote = true });
-                            hasQuoteMarker = true;
+                            last = m.Index + m.Length;
                         }
+                        raw = raw.Substring(last);
                     }
 
-                    // 일반 텍스트(인용/구분선 마커 없음)
-                    if (!hasQuoteMarker && !string.IsNullOrWhiteSpace(raw))
+                    // 일반 텍스트(인용 마커 없음, 또는 마지막 인용 뒤)
+                    if (!string.IsNullOrWhiteSpace(raw))
                     {
                         plan.Add(new Step { Type = Step.Kind.Html, Html = raw, AsQuote = false });
                     }
@@ -567,7 +566,7 @@ namespace App.GaltaFen
   }catch(e){ return false; }
 })();".Replace("__VAL__", (value ?? "text"));
 
-            var r = await webViewNaver.ExecuteScriptAsync(js);
+            var r = await ExecuteAsyncScriptAsync(js);
             return IsTrue(r);
         }
 
@@ -605,7 +604,7 @@ namespace App.GaltaFen
     btnHit.el.click(); await sleep(80); return true;
   }catch(e){ return false; }
 })();";
-            var r = await webViewNaver.ExecuteScriptAsync(js);
+            var r = await ExecuteAsyncScriptAsync(js);
             return IsTrue(r);
         }
 
@@ -690,7 +689,7 @@ namespace App.GaltaFen
   }catch(e){ return 'ERROR'; }
 })();".Replace("__QUERY__", EscapeJsString(query));
 
-            var r = await webViewNaver.ExecuteScriptAsync(js);
+            var r = await ExecuteAsyncScriptAsync(js);
             // The status code (OK, NO_BUTTON, NO_INPUT and so on) is read but not used in deciding
             // success.
             var code = (r ?? "").Trim('"');
@@ -970,6 +969,24 @@ namespace App.GaltaFen
         /// false result does not.
         /// </summary>
         private static bool IsTrue(string r) => !string.IsNullOrEmpty(r) && r.IndexOf("true", StringComparison.OrdinalIgnoreCase) >= 0;
+
+        /// <summary>
+        /// ExecuteScriptAsync does not wait for a script that returns a promise: it answers "{}"
+        /// at once. The promise's value is kept in a page variable and read back every 100 ms
+        /// until it is set, for at most timeoutMs; "null" then stands for no answer.
+        /// </summary>
+        private async Task<string> ExecuteAsyncScriptAsync(string js, int timeoutMs = 10000)
+        {
+            await webViewNaver.ExecuteScriptAsync("window.__asyncResult=undefined;(" + js.Trim().TrimEnd(';') + ").then(v=>{window.__asyncResult=v;});");
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            string r = "null";
+            while (r == "null" && sw.ElapsedMilliseconds < timeoutMs)
+            {
+                await Task.Delay(100);
+                r = await webViewNaver.ExecuteScriptAsync("window.__asyncResult");
+            }
+            return r;
+        }
 
         private string BuildNoticeHtml()
         {
