@@ -80,7 +80,8 @@ namespace App.GaltaFen
                     // Clone as PNG-compatible bitmap (keeps alpha)
                     _loaded = new Bitmap(src);
                     // The PictureBox gets its own copy, so later work on _loaded never touches the
-                    // bitmap the control is drawing.
+                    // bitmap the control is drawing; the copy it showed before is released.
+                    pic.Image?.Dispose();
                     pic.Image = new Bitmap(_loaded);
                 }
 
@@ -136,6 +137,7 @@ namespace App.GaltaFen
                             // using block disposes it.
                             if (!ReferenceEquals(output, working)) output.Dispose();
                             CopyBitmapAsPngToClipboard(banked);
+                            pic.Image?.Dispose();
                             pic.Image = new Bitmap(banked); // 미리보기 갱신
                         }
                     }
@@ -143,8 +145,8 @@ namespace App.GaltaFen
                     {
                         CopyBitmapAsPngToClipboard(output);
                         // Without a resize the copied image matches what is already shown, so the
-                        // preview is left as it is.
-                        if (!ReferenceEquals(output, working)) pic.Image = new Bitmap(output);
+                        // preview is left as it is; a resized bitmap is disposed once shown.
+                        if (!ReferenceEquals(output, working)) { pic.Image?.Dispose(); pic.Image = new Bitmap(output); output.Dispose(); }
                     }
                 }
 

@@ -128,10 +128,16 @@ namespace App.GaltaFen
             if (t == BlogTheme.Pastel) box = "margin:14px 0;padding:12px 14px;border-left:4px solid #f472b6;background:#fdf2f8;border-radius:8px;color:#9f1239;line-height:1.75;";
 
             // The data-bq marker lets later steps find converted quotes, since the output is a
-            // plain div.
-            return Regex.Replace(html, @"<blockquote\b[^>]*>([\s\S]*?)</blockquote>", m =>
-                $"<div data-bq='1' style=\"{box}\">{m.Groups[1].Value}</div>",
-                RegexOptions.IgnoreCase);
+            // plain div. Innermost quotes go first, so a nested quote closes at its own tag.
+            string prev;
+            do
+            {
+                prev = html;
+                html = Regex.Replace(html, @"<blockquote\b[^>]*>((?:(?!<blockquote\b)[\s\S])*?)</blockquote>", m =>
+                    $"<div data-bq='1' style=\"{box}\">{m.Groups[1].Value}</div>",
+                    RegexOptions.IgnoreCase);
+            } while (html != prev);
+            return html;
         }
 
         private static string InlineHorizontalRules(string html, BlogTheme theme)
