@@ -59,6 +59,13 @@ namespace Tests
             CheckAll();
             Assert.Equal(usd, Sql(DBFileEnum.Usdsetdb, schema));
             Assert.Equal(sale, Sql(DBFileEnum.Saleldb, schema));
+
+            // A name within another column's, a type or the table's is no column.
+            using (var sql = new SQLDAL())
+            {
+                Assert.False(sql.ColumnExsist(DBFileEnum.Saleldb, "tbFavoritor", "Favori"));
+                Assert.False(sql.ColumnExsist(DBFileEnum.Saleldb, "tbdetailaddress", "DetailAddr"));
+            }
         }
 
         [Fact]
@@ -69,6 +76,7 @@ namespace Tests
             {
                 db.SetFavoriArticleDel(null);
                 Assert.Empty(db.SetArticleBookMarkFind("SaleVL", "1168010100", "", articles));
+                Assert.Empty(db.SetArticleBookMarkFind("SaleVL", "1168010100", "", new List<ArticleList>()));
 
                 db.SetFavoriArticleManager("SaleVL", "T9000002", "{\"articleNo\":\"T9000002\"}", new ArticleDetailData(), FavoriType.ADD);
                 Assert.Equal(new[] { "T9000002" }, db.SetArticleBookMarkFind("SaleVL", "1168010100", "", articles));
@@ -96,6 +104,10 @@ namespace Tests
                 var saved = db.GetArticleDetailAressSearch(new List<ArticleList> { new ArticleList { articleNo = "T9100002" } })[0];
                 Assert.Equal("역삼동 123-5", saved.detailAddress);
                 Assert.Equal("301호", saved.detailAddress2);
+
+                // Listings the portal gives no address for are kept all the same.
+                db.SetDetailAddress("SaleVL", "1168010100", new List<ArticleList> { new ArticleList { articleNo = "T9100003", longitude = "127.0371", latitude = "37.5011", detailAddress = "" } });
+                Assert.Equal("", db.GetArticleDetailAressSearch(new List<ArticleList> { new ArticleList { articleNo = "T9100003" } })[0].detailAddress);
             }
         }
     }

@@ -16,12 +16,19 @@ namespace Tests
             TestEnv.Ensure();
         }
 
-        /// <summary>Exports as the Excel button's task does and reads the file back; returns the first sheet.</summary>
+        /// <summary>
+        /// Exports as the Excel button's task does, the listings stored as a search stores them, and reads
+        /// the file back; returns the first sheet. The details fetched for the export are stored by then.
+        /// </summary>
         private static IXLWorksheet Export(EnumSaleType type, string complexNo, string name, List<ArticleList> articles, out XLWorkbook book)
         {
+            using (var db = new LiteDAL())
+                db.GetArticleDetailAressSearch(type.ToString(), "1168010100", articles, complexNo);
             var excel = new ExcelMgr(type);
             // Last, ExcelMgr releases the workbook as a COM object: the stand-in's are managed objects, so that throws after the save.
             Assert.Throws<ArgumentException>(() => excel.ExcelCreate(complexNo, name, "1168010100", articles));
+            using (var db = new LiteDAL())
+                Assert.Equal(articles.Count, db.GetArticleDataSelect(type.ToString(), articles).Rows.Cast<System.Data.DataRow>().Count(r => r["ArticleDetailData"].ToString() != ""));
             book = new XLWorkbook(excel.FileDirName);
             File.Delete(excel.FileDirName);
             IXLWorksheet sheet = book.Worksheet(1);
@@ -56,11 +63,16 @@ namespace Tests
         public void ApartmentListingsOfAComplexGoToASheetWithTheComplexFigures()
         {
             var articles = Listings("/api/articles/complex/1001", new Dictionary<string, string> { { "realEstateType", "APT" }, { "page", "1" } });
+            using (var db = new LiteDAL())
+                db.SetExcelConfigData("INSERT INTO gridcollist VALUES ('SaleAPT', 'maxsuarea', '최대공급면적', '1', 22)");
             IXLWorksheet sheet = Export(EnumSaleType.SaleAPT, "1001", "역삼래미안", articles, out XLWorkbook book);
+            using (var db = new LiteDAL())
+                db.SetExcelConfigData("DELETE FROM gridcollist WHERE CellKey = 'maxsuarea'");
             using (book)
             {
                 int households = sheet.Row(2).CellsUsed().First(c => c.GetString() == "세대수").Address.ColumnNumber;
                 Assert.Equal("1050세대", sheet.Cell(3, households).GetString());
+                Assert.Equal(112.4.ToString(), sheet.Row(3).LastCellUsed().GetString());
                 Assert.Equal(2, book.Worksheets.Count);
             }
         }

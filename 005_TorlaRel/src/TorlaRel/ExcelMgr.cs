@@ -105,8 +105,7 @@ namespace TorlaRel
             #region [아파트 엑셀로]
 
             // The local store and the portal client are disposed at the end of this block.
-            // Anything that runs after the block, including the queued save task, must not depend
-            // on them still being open.
+            // Anything that runs after the block must not depend on them still being open.
             using (LiteDAL biz = new LiteDAL())
             using (WebManager wm = WebManager.Init("https://new.land.naver.com"))
             {
@@ -131,6 +130,7 @@ namespace TorlaRel
                 object[] column = new object[tbExcelConfig.Rows.Count];
 
                 StringBuilder sb = new StringBuilder();
+                Dictionary<string, string> dicDetail = new Dictionary<string, string>();
 
                 ArticleDetailData adData = null;
 
@@ -148,11 +148,11 @@ namespace TorlaRel
                     if (rows == null || rows.Length == 0 || rows[0]["ArticleDetailData"].ToString() == string.Empty)
                     {
                         adData = wm.GetSendAsync<ArticleDetailData>(@"/api/articles/" + articleList[h].articleNo + "?complexNo=").Result;
-                        // Single quotes are removed from the JSON so it fits inside the SQL
-                        // literal, which means the cached text can differ from what the portal
+                        // The JSON goes in as a parameter, so the cached text is what the portal
                         // returned.
-                        sb.Append("UPDATE tbarticle SET " + " ArticleDetailData='" + JsonConvert.SerializeObject(adData).Replace("'", string.Empty)
-                            + "' WHERE ArticleNo='" + SqlQuote(articleList[h].articleNo) + "'; ");
+                        sb.Append("UPDATE tbarticle SET " + " ArticleDetailData=@Detail" + h
+                            + " WHERE ArticleNo='" + SqlQuote(articleList[h].articleNo) + "'; ");
+                        dicDetail.Add("Detail" + h, JsonConvert.SerializeObject(adData));
                     }
                     else
                     {
@@ -212,8 +212,7 @@ namespace TorlaRel
                 wSheet.Range[wSheet.Cells[2, 1], wSheet.Cells[2, tbExcelConfig.Rows.Count]].AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
 
                 wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].Value = objLists;
-                // The height range runs one row past the last data row.
-                wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 3, tbExcelConfig.Rows.Count]].RowHeight = 50;
+                wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].RowHeight = 50;
 
                 for (int h = 0; h < articleList.Count; h++)
                 {
@@ -226,9 +225,8 @@ namespace TorlaRel
 
                 #region [ 데이터 갱신 ]
 
-                // The queued UPDATEs run on a thread-pool task while the using block disposes biz.
-                // The save can therefore run against a store that has already been disposed.
-                Task.Factory.StartNew(new Action(() => { biz.SetArticleDataSave(sb.ToString()); }));
+                // The queued UPDATEs are saved before the using block disposes biz.
+                biz.SetArticleDataSave(sb.ToString(), dicDetail);
 
                 #endregion
 
@@ -340,7 +338,7 @@ namespace TorlaRel
                 wSheet.Range[wSheet.Cells[2, 1], wSheet.Cells[2, tbExcelConfig.Rows.Count]].AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
 
                 wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].Value = objLists;
-                wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 3, tbExcelConfig.Rows.Count]].RowHeight = 30;
+                wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].RowHeight = 30;
 
                 Hyperlink HyperlinkObjName;
 
@@ -458,8 +456,7 @@ namespace TorlaRel
                     case "maxsuarea":
                         if (complexData != null)
                         {
-                            // This reads minSupplyArea, the same field as the min key.
-                            objCell = complexData.complexDetail.minSupplyArea.ToString();
+                            objCell = complexData.complexDetail.maxSupplyArea.ToString();
                         }
                         break;
                     case "dealpricemax":
@@ -567,6 +564,7 @@ namespace TorlaRel
                 object[] column = new object[tbExcelConfig.Rows.Count];
 
                 StringBuilder sb = new StringBuilder();
+                Dictionary<string, string> dicDetail = new Dictionary<string, string>();
 
                 ArticleDetailData adData = null;
 
@@ -579,8 +577,9 @@ namespace TorlaRel
                     if (rows == null || rows.Length == 0 || rows[0]["ArticleDetailData"].ToString() == string.Empty)
                     {
                         adData = wm.GetSendAsync<ArticleDetailData>(@"/api/articles/" + articleList[h].articleNo + "?complexNo=").Result;
-                        sb.Append("UPDATE tbarticle SET " + " ArticleDetailData='" + JsonConvert.SerializeObject(adData).Replace("'", string.Empty)
-                            + "' WHERE ArticleNo='" + SqlQuote(articleList[h].articleNo) + "'; ");
+                        sb.Append("UPDATE tbarticle SET " + " ArticleDetailData=@Detail" + h
+                            + " WHERE ArticleNo='" + SqlQuote(articleList[h].articleNo) + "'; ");
+                        dicDetail.Add("Detail" + h, JsonConvert.SerializeObject(adData));
                     }
                     else
                     {
@@ -600,8 +599,9 @@ namespace TorlaRel
                     // 0, so the first save holds only the first listing's update.
                     if(h % 100 == 0)
                     {
-                        biz.SetArticleDataSave(sb.ToString());
+                        biz.SetArticleDataSave(sb.ToString(), dicDetail);
                         sb.Clear();
+                        dicDetail.Clear();
                     }
                 }
 
@@ -637,7 +637,7 @@ namespace TorlaRel
                 wSheet.Range[wSheet.Cells[2, 1], wSheet.Cells[2, tbExcelConfig.Rows.Count]].AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
 
                 wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].Value = objLists;
-                wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 3, tbExcelConfig.Rows.Count]].RowHeight = 50;
+                wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].RowHeight = 50;
 
                 for (int h = 0; h < articleList.Count; h++)
                 {
@@ -650,9 +650,8 @@ namespace TorlaRel
 
                 #region [ 데이터 갱신 ]
 
-                // Saves whatever remains after the last batch in the background, with the same
-                // disposal issue as the apartment export.
-                Task.Factory.StartNew(new Action(() => { biz.SetArticleDataSave(sb.ToString()); }));
+                // Saves whatever remains after the last batch, before biz is disposed.
+                biz.SetArticleDataSave(sb.ToString(), dicDetail);
                 #endregion
 
             } // end of using wm

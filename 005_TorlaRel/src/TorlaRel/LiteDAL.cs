@@ -87,7 +87,7 @@ namespace TorlaRel
                        "\t\t\t\t\t\t\t\tFROM\ttbarticleMain AC\r\n" +
                        "\t\t\t\t\t\t\t\tINNER\tJOIN tbFavoritor FV\r\n" +
                        "\t\t\t\t\t\t\t\tON \t\tAC.ArticleNo = FV.articleNo \r\n" +
-                       "\t\t\t\t\t\t\t\tWHERE\tAC.ArticleNo IN (" + ArticleStr.ToString().Substring(0, ArticleStr.ToString().Length - 1) + ");");
+                       "\t\t\t\t\t\t\t\tWHERE\tAC.ArticleNo IN (" + ArticleStr.ToString().TrimEnd(',') + ");");
 
             DataTable dtArtData = new DataTable();
             using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB())
@@ -156,7 +156,8 @@ namespace TorlaRel
         {
             StringBuilder SQL = new StringBuilder();
 
-            SQL.Append("INSERT OR IGNORE INTO tbarticle (SaleGubun,ArticleNo,longitude,latitude,SaveDay,AreaCD,complexNo,ArticleData) VALUES ");
+            if (artList.Count > 0)
+                SQL.Append("INSERT OR IGNORE INTO tbarticle (SaleGubun,ArticleNo,longitude,latitude,SaveDay,AreaCD,complexNo,ArticleData) VALUES ");
 
             for (int i = 0; i < artList.Count; i++)
             {
@@ -175,7 +176,7 @@ namespace TorlaRel
                        "\t\t\t\t\t\t\t\tLEFT \tJOIN tbdetailaddress AD\r\n" +
                        "\t\t\t\t\t\t\t\tON \t\tAC.longitude = AD.longitude\r\n" +
                        "\t\t\t\t\t\t\t\tAND \tAC.latitude = AD.latitude\r\n" +
-                       "\t\t\t\t\t\t\t\tWHERE\t(AD.DetailAddress IS NOT NULL OR AD.DetailAddress <> '')\r\n" +
+                       "\t\t\t\t\t\t\t\tWHERE\t(AD.DetailAddress IS NOT NULL AND AD.DetailAddress <> '')\r\n" +
                        "\t\t\t\t\t\t\t\tAND\t\tAC.ArticleNo in (" + SqlInList(artList.Select(x => x.articleNo)) + "); ");
 
             DataTable dtArticle = new DataTable();
@@ -229,7 +230,7 @@ namespace TorlaRel
             using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB())
             {
 
-                liteDatabase.ProCommandText = SQL.ToString().Substring(0, SQL.ToString().Length - 1) + "; " + SQL2.ToString().Substring(0, SQL2.ToString().Length - 1) + " ";
+                liteDatabase.ProCommandText = (SQL.ToString().EndsWith(",") ? SQL.ToString().Substring(0, SQL.ToString().Length - 1) + "; " : string.Empty) + SQL2.ToString().Substring(0, SQL2.ToString().Length - 1) + " ";
                 liteDatabase.ExcuteCommand();
             }
         }
@@ -295,6 +296,7 @@ namespace TorlaRel
 
             StringBuilder SQL = new StringBuilder();
             StringBuilder SQLUpdate = new StringBuilder();
+            Dictionary<string, string> dicDetail = new Dictionary<string, string>();
 
             SQL.Append("INSERT OR IGNORE INTO tbarticleMain (ArticleNo,longitude,latitude,SaveDay,AreaCD,complexNo,ArticleData) VALUES ");
 
@@ -310,7 +312,8 @@ namespace TorlaRel
                     SQL.Append(" ('" + SqlText(artList[i].articleNo) + "', '" + artList[i].longitude + "', '" + artList[i].latitude + "', '" + DateTime.Now.ToString("yyyyMMdd") + "', '" + SqlText(AreaCD) + "', '" + SqlText(ComplexNo) + "', '" + SqlText(JsonConvert.SerializeObject(artList[i])) + "'), ");
                 }
 
-                SQLUpdate.Append(" UPDATE tbarticleMain SET ArticleDetailData='" + JsonConvert.SerializeObject(artDetail[i]).Replace("'", string.Empty) + "' WHERE ArticleNo='" + SqlText(artDetail[i].articleDetail.articleNo) + "'; ");
+                SQLUpdate.Append(" UPDATE tbarticleMain SET ArticleDetailData=@Detail" + i + " WHERE ArticleNo='" + SqlText(artDetail[i].articleDetail.articleNo) + "'; ");
+                dicDetail.Add("Detail" + i, JsonConvert.SerializeObject(artDetail[i]));
 
             }
 
@@ -318,6 +321,7 @@ namespace TorlaRel
             {
 
                 liteDatabase.ProCommandText = SQL.ToString() + " " + SQLUpdate.ToString();
+                liteDatabase.AddParam(dicDetail);
                 liteDatabase.ExcuteCommand();
             }
         }
@@ -611,11 +615,13 @@ namespace TorlaRel
         /// 매물 상세보기 데이터 저장
         /// </summary>
         /// <param name="sQuery"></param>
-        public void SetArticleDataSave(string sQuery)
+        /// <param name="dicParam">@이름 파라미터 값 (없으면 null)</param>
+        public void SetArticleDataSave(string sQuery, Dictionary<string, string> dicParam = null)
         {
             using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB())
             {
                 liteDatabase.ProCommandText = sQuery;
+                if (dicParam != null) liteDatabase.AddParam(dicParam);
                 liteDatabase.ExcuteCommand();
             }
         }

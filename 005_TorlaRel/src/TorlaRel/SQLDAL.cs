@@ -41,10 +41,10 @@ namespace TorlaRel
 
             using (IxlemexLITEDB lite = new IxlemexLITEDB(dbType, false))
             {
-                // LIKE with % on both sides matches the column name anywhere in the stored CREATE
-                // statement, so a name that is part of another column, type or table name also
-                // counts as present.
-                lite.ProCommandText = $"SELECT name FROM sqlite_master WHERE name='{EscapeLiteral(tableName)}' AND sql LIKE '%{EscapeLiteral(columnName)}%';";
+                // The table's own column list, by whole name; SQLite compares names without case.
+                lite.ProCommandText = "SELECT name FROM pragma_table_info(@table) WHERE name = @column COLLATE NOCASE;";
+                lite.AddParam("@table", tableName);
+                lite.AddParam("@column", columnName);
                 var result = lite.ScalarCommand();
                 if (result != null)
                 {

@@ -46,8 +46,7 @@ namespace TorlaRel
         }
 
         /// <summary>
-        /// ColumnExsist finds a name anywhere in the table's CREATE text, so only columns whose
-        /// names are no part of another column's are checked.
+        /// Creates the table when it is missing; otherwise adds each of the named columns it lacks.
         /// </summary>
         private void Check(DBFileEnum db, string table, string createSql, params string[] columns)
         {
