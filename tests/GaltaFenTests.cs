@@ -52,6 +52,8 @@ namespace Tests
                 Assert.Equal(("APT:JGC", "A1:B1", ":DUPLEX::::::"), (ps.SearchSaleOption(), ps.SearchSaleTypeOption(), ps.SearchSaleETCOption()));
                 Assert.Equal(("10000", "30000"), (ps.GetSalePriceMin(), ps.GetSalePriceMax()));
                 Assert.Equal(("66", "99"), (ps.GetAreaeMin(), ps.GetAreaMax()));   // 20평 picked twice searches 20~30평
+                Find<Control>("ktxtAreaMin").Text = "20평";                          // typed text that isn't a number: the picked 20평
+                Assert.Equal("66", ps.GetAreaeMin());
                 Check("chkList", 1, false); Check("chkList", 3, false);             // the last one cleared: 전체 again
                 Check("chkSaleType", 0, true);                                      // 전체 clears the others
                 Assert.Equal(("APT:ABYG:JGC:OPST:OBYG:JGB", ""), (ps.SearchSaleOption(), ps.SearchSaleTypeOption()));
@@ -65,6 +67,8 @@ namespace Tests
 
                 Open(EnumSaleType.SaleRoom);
                 Assert.Equal(":::::::SMALLSPCRENT::", ps.SearchSaleETCRoomOption());
+                Check("chkSaleOption", 4, true);
+                Assert.Equal(("큰길가", ":MAINROAD::::::"), (Find<CheckedListBox>("chkSaleOption").CheckedItems[0].ToString(), ps.SearchSaleETCOption()));
                 Check("chkList", 0, false);
                 Assert.Equal(":::::::SMALLSPCRENT:TWOROOM:", ps.SearchSaleETCRoomOption());
                 Check("chkList", 2, true);
@@ -109,6 +113,16 @@ namespace Tests
                 grid.gridButtonClick += (s, e) => clicked = e.Row;
                 Click(X(3), 1 + 35 + 30 + 15);
                 Assert.Equal("래미안", grid.tbModel.Rows[clicked].Cells["Name"].Text);
+
+                ColumnModel cols = new ColumnModel(); TableModel rows = new TableModel();   // a grid on the caller's models, filled from a DataTable
+                var grid2 = new ObdaroTable(cols, rows) { Dock = DockStyle.Bottom };
+                form.Controls.Add(grid2);
+                grid2.GridColumnAdd(new XpTableColumnType { Key = "Name", Text = "이름", Width = 150 });
+                var dt = new System.Data.DataTable();
+                dt.Columns.Add("Name"); dt.Rows.Add("래미안"); dt.Rows.Add("자이");
+                grid2.DataAdd(dt);
+                Assert.Equal(new[] { "래미안", "자이" }, rows.Rows.Select(r => r.Cells["Name"].Text));
+                Assert.Same(cols, grid2.tbGrid.ColumnModel);
             }
         }
     }

@@ -50,10 +50,12 @@ namespace App.GaltaFen
             tbGrid.HeaderRenderer = HeaderRenderer;
         }
 
-        public ObdaroTable(Models.ColumnModel ColModel, Models.TableModel TbModel)
+        public ObdaroTable(Models.ColumnModel ColModel, Models.TableModel TbModel) : this()
         {
             colModel = ColModel;
             tbModel = TbModel;
+            tbGrid.ColumnModel = colModel;
+            tbGrid.TableModel = tbModel;
         }
 
         private void ObdaroTable_Load(object sender, EventArgs e)
@@ -253,7 +255,7 @@ namespace App.GaltaFen
                         ColData.Text = addCol.Text;
                         ColData.Key = addCol.Key;
                         ColData.Width = addCol.Width;
-                        ColData.Alignment = ColumnAlignment.Center;
+                        ColData.Alignment = addCol.colAlige;
                         ColData.Editable = addCol.Edit;
                         ColData.Visible = addCol.Visible;
                         ColData.AutoResizeMode = ColumnAutoResizeMode.Any;
@@ -270,7 +272,7 @@ namespace App.GaltaFen
                         ColData.Text = addCol.Text;
                         ColData.Key = addCol.Key;
                         ColData.Width = addCol.Width;
-                        ColData.Alignment = ColumnAlignment.Center;
+                        ColData.Alignment = addCol.colAlige;
                         ColData.Editable = addCol.Edit;
                         ColData.Visible = addCol.Visible;
                         ColData.AutoResizeMode = ColumnAutoResizeMode.Any;
@@ -438,10 +440,12 @@ namespace App.GaltaFen
                     //텍스트만 추가
                     for (int j = 0; j < dtData.Columns.Count; j++)
                     {
+                        row.Cells.Add(new Cell(dtData.Columns[j].ColumnName, string.Empty));
                         row.Cells[dtData.Columns[j].ColumnName].Text = dtData.Rows[i][dtData.Columns[j].ColumnName].ToString();
                         row.Cells[dtData.Columns[j].ColumnName].Data = dtData.Rows[i][dtData.Columns[j].ColumnName].ToString();
 
                     }
+                    tbGrid.TableModel.Rows.Add(row);
                 }
             }
             if (binit) { this.EndUpdate(binit); }

@@ -254,14 +254,14 @@ namespace App.GaltaFen
         /// <summary>
         /// Typed text is multiplied by 3.3058 and truncated. The slider value is multiplied and
         /// rounded. For 25, typed gives 82 (82.645 truncated) and the slider gives 83. Typed text
-        /// must parse as a double.
+        /// that does not parse as a double is passed over for the slider value.
         /// </summary>
         public string GetAreaeMin()
         {
             if (ktxtAreaMin.Text == "최소")
                 return "0";
-            else if (ktxtAreaMin.Text != this.sAreaMinValue)
-                return Math.Truncate(double.Parse(ktxtAreaMin.Text) * 3.3058).ToString();
+            else if (ktxtAreaMin.Text != this.sAreaMinValue && double.TryParse(ktxtAreaMin.Text, out double dMin))
+                return Math.Truncate(dMin * 3.3058).ToString();
             return Math.Round(double.Parse(ucArea.GetChoiceMinData()) * 3.3058, 0).ToString();
         }
         /// <summary>
@@ -272,8 +272,8 @@ namespace App.GaltaFen
         {
             if (ktxtAreaMin.Text == "최소")
                 return "0";
-            else if (ktxtAreaMin.Text != this.sAreaMinValue)
-                return Math.Truncate(double.Parse(ktxtAreaMin.Text) * 3.3058).ToString();
+            else if (ktxtAreaMin.Text != this.sAreaMinValue && double.TryParse(ktxtAreaMin.Text, out double dMin))
+                return Math.Truncate(dMin * 3.3058).ToString();
             return ucArea.GetChoiceMinData2();
         }
 
@@ -282,8 +282,8 @@ namespace App.GaltaFen
             // "900000000" matches the sMaxValue given to the range controls in the designer.
             if (ktxtAreaMax.Text == "최대")
                 return "900000000";
-            else if (ktxtAreaMax.Text != this.sAreaMaxValue)
-                return Math.Truncate(double.Parse(ktxtAreaMax.Text) * 3.3058).ToString();
+            else if (ktxtAreaMax.Text != this.sAreaMaxValue && double.TryParse(ktxtAreaMax.Text, out double dMax))
+                return Math.Truncate(dMax * 3.3058).ToString();
             return Math.Round(double.Parse(this.sAreaMaxValue) * 3.3058, 0).ToString();
         }
 
@@ -291,8 +291,8 @@ namespace App.GaltaFen
         {
             if (ktxtAreaMax.Text == "최대")
                 return "900000000";
-            else if (ktxtAreaMax.Text != this.sAreaMaxValue)
-                return Math.Truncate(double.Parse(ktxtAreaMax.Text) * 3.3058).ToString();
+            else if (ktxtAreaMax.Text != this.sAreaMaxValue && double.TryParse(ktxtAreaMax.Text, out double dMax))
+                return Math.Truncate(dMax * 3.3058).ToString();
             return ucArea.GetChoiceMaxData2();
         }
         
@@ -511,7 +511,7 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":ROOFTOP", Text = "옥탑" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":DUPLEX", Text = "복층" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":KITCHSEPA", Text = "분리형" });
-            this.chkSaleOption.Items.Add(new ComboData { Key = ":ALLREPAIR", Text = "MAINROAD" });
+            this.chkSaleOption.Items.Add(new ComboData { Key = ":MAINROAD", Text = "큰길가" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":PARKINGYN", Text = "주차가능" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":COMPLETION2UNDER", Text = "신축" });
 

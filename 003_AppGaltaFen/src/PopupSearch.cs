@@ -45,6 +45,7 @@ namespace App.GaltaFen
             // The viewer is created and stored in the same statement that builds the popup, so the
             // getters read from the viewer shown inside this popup. Calling PageSetting again
             // replaces both, and choices made in the earlier popup are lost.
+            popup?.Dispose();
             popup = new Popup(this.popupViewer = new PopupOptionViewer());
             this.popupViewer.PageSetting(this.enumSaleType);
             popup.ShowingAnimation = PopupAnimations.TopToBottom | PopupAnimations.Slide;
@@ -185,6 +186,7 @@ namespace App.GaltaFen
             {
                 components.Dispose();
             }
+            if (disposing) { popup?.Dispose(); }
             base.Dispose(disposing);
         }
 
