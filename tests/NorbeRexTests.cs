@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using App.NorbeRex;
 using Xunit;
@@ -77,8 +78,18 @@ namespace Tests
             {
                 db.ProCommandText = "INSERT INTO t (k, v) VALUES ('y', '2')";
                 db.ExcuteCommand();
+                db.ProCommandText = "SELECT k FROM t";
+                Assert.Equal(1, db.DTCommand().Rows.Count);
                 db.Commit();
             }
+            // Asking the shared object again closes the connection its open transaction held.
+            IxlemexLITEDB core = IxlemexLITEDB.ixlemexLiteCore(DBFileEnum.TestDB);
+            core.Tran = true;
+            core.ProCommandText = "INSERT INTO t (k, v) VALUES ('z', '3')";
+            core.ExcuteCommand();
+            SQLiteConnection pending = core.liteConn;
+            IxlemexLITEDB.ixlemexLiteCore(DBFileEnum.TestDB);
+            Assert.Equal(ConnectionState.Closed, pending.State);
             using (var db = new IxlemexLITEDB(DBFileEnum.TestDB))
             {
                 db.ProCommandText = "SELECT group_concat(k) FROM t";
@@ -93,6 +104,9 @@ namespace Tests
             {
                 db.ProCommandText = "INSERT INTO nosuchtable VALUES (1)";
                 Assert.Equal(0, db.ExcuteCommand());
+                db.ProCommandText = "SELECT * FROM nosuchtable";
+                Assert.ThrowsAny<Exception>(() => db.ExecuteDicReader());
+                Assert.Equal(ConnectionState.Closed, db.liteConn.State);
             }
             using (var db = new IxlemexLITEDB(DBFileEnum.TestDB, true))
             {
@@ -104,22 +118,57 @@ namespace Tests
         }
 
         [Fact]
+        public void SqlCommandReleasesTheWriteLockAfterAnyFailureAndReadsInItsTransaction()
+        {
+            string conn = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "SrdbBiz\\TestDB.s3dll;";
+            var cmd = new SQLLITECommand(conn);
+            cmd.ProCommandText = "SELECT @n";
+            // A text value bound as a number fails inside the locked call with a FormatException.
+            cmd.ParamAdd("@n", "abc", 0, DbType.Int32);
+            cmd.DSCommand();
+            Assert.False(SQLLITECommand.sqliteLock.IsWriteLockHeld);
+            cmd.DTCommand();
+            Assert.False(SQLLITECommand.sqliteLock.IsWriteLockHeld);
+            cmd.ExecuteNonCommand();
+            Assert.False(SQLLITECommand.sqliteLock.IsWriteLockHeld);
+            cmd.ScalarCommand();
+            Assert.False(SQLLITECommand.sqliteLock.IsWriteLockHeld);
+            cmd.ParamValueChange("@n", "7");
+            Assert.Equal(7L, Convert.ToInt64(cmd.ScalarCommand()));
+
+            FreshTable().Dispose();
+            var tran = new SQLLITECommand(conn, true);
+            tran.ProCommandText = "INSERT INTO t (k, v) VALUES ('w', '4')";
+            tran.ExecuteNonCommand();
+            tran.ProCommandText = "SELECT k FROM t";
+            Assert.Equal(1, tran.DTCommand().Rows.Count);
+            tran.Commit();
+        }
+
+        [Fact]
         public void LogsAppendStampedLinesAndExceptions()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory + "Logs/";
-            // A named log writes to today's default file only while that file is missing (an earlier test may have made it).
-            File.Delete(dir + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            string day = DateTime.Now.ToString("yyyyMMdd");
+            // A named log keeps to its own file while today's default file is missing (an earlier test may have made it).
+            File.Delete(dir + day + ".log");
             new AppLog("named").SaveToLog("첫 줄");
             AppLog.Instance().SaveToLog("둘째 줄");
-            string text = File.ReadAllText(dir + DateTime.Now.ToString("yyyyMMdd") + ".log");
-            Assert.Matches(@"\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d:\d{3}\] 첫 줄", text);
-            Assert.Contains("] 둘째 줄", text);
+            Assert.Matches(@"\[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d:\d{3}\] 첫 줄", File.ReadAllText(dir + day + "_named.log"));
+            Assert.Contains("] 둘째 줄", File.ReadAllText(dir + day + ".log"));
+            // Today's default file is there now: a log given a folder and a name writes to its dated file in that folder.
+            new AppLog(dir.TrimEnd('/'), "dir.log").SaveToLog("셋째 줄");
+            Assert.Contains("] 셋째 줄", File.ReadAllText(dir + day + "_dir.log"));
 
             var err = new ErrorLog("unit");
             err.SaveExceptionToLog(new InvalidOperationException("첫 오류"));
-            string xml = File.ReadAllText(dir + "unit_" + DateTime.Now.ToString("yyyyMMdd") + ".xml");
+            err.SaveExceptionToLog("둘째 오류");
+            err.SaveExceptionToLog(new InvalidOperationException("셋째 오류"));
+            string xml = File.ReadAllText(dir + "unit_" + day + ".xml");
             Assert.Contains("<exception><time>", xml);
             Assert.Contains("<description>첫 오류</description>", xml);
+            Assert.Contains("<description>둘째 오류</description>", xml);
+            Assert.Contains("<description>셋째 오류</description>", xml);
         }
     }
 }

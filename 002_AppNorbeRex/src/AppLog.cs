@@ -7,6 +7,7 @@ namespace App.NorbeRex
     {
         protected string strFileDir = string.Empty;
         protected string m_logFileName = string.Empty;
+        protected string m_FileTail = ".log";
         private string data = string.Empty;
         private static AppLog _commonLog;
         private readonly static object divisionlocker = new object();
@@ -60,6 +61,7 @@ namespace App.NorbeRex
             strFileDir = AppDomain.CurrentDomain.BaseDirectory + "Logs";
 
             //生成檔名
+            m_FileTail = "_" + sFileName + ".log";
             m_logFileName = String.Format(@"{0}\{1}_{2}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"), sFileName);
 
             //如果檔案不存在
@@ -72,9 +74,8 @@ namespace App.NorbeRex
             }
         }
         /// <summary>
-        /// The stored file name stays the bare name, while the file created here carries a
-        /// "yyyyMMdd_" prefix. The creation stream is never closed, so the file can stay locked
-        /// until it is collected.
+        /// The file is "&lt;DirSrc&gt;\yyyyMMdd_&lt;sFileName&gt;", for example "20240105_a.log" for
+        /// "a.log": no extension is added.
         /// </summary>
         public AppLog(string DirSrc,string sFileName)
         {
@@ -82,13 +83,14 @@ namespace App.NorbeRex
             strFileDir = DirSrc;
 
             //生成檔名
-            m_logFileName = sFileName;
+            m_FileTail = "_" + sFileName;
+            m_logFileName = String.Format(@"{0}\{1}{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_FileTail);
 
             //如果檔案不存在
-            if (!File.Exists(String.Format(@"{0}\{1}_{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_logFileName)))
+            if (!File.Exists(m_logFileName))
             {
                 //创建文件
-                File.Create(String.Format(@"{0}\{1}_{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_logFileName));
+                File.Create(m_logFileName).Close();
             }
         }
 
@@ -98,13 +100,12 @@ namespace App.NorbeRex
         /// <param name="Msg">訊息</param>  
         public void SaveToLog(String Msg)
         {
-            // Rolls the target back to the dated default file once today's default file is
-            // missing, so a log opened with a suffix or on an earlier day switches to
-            // "yyyyMMdd.log" under the same directory.
-            if (!File.Exists(String.Format(@"{0}\{1}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"))))
+            // Moves the target to today's file of the same name once that file is missing, so a
+            // log opened on an earlier day switches to today's date under the same directory.
+            if (!File.Exists(String.Format(@"{0}\{1}{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_FileTail)))
             {
                 //生成檔名
-                m_logFileName = String.Format(@"{0}\{1}.log", strFileDir, DateTime.Now.ToString("yyyyMMdd"));
+                m_logFileName = String.Format(@"{0}\{1}{2}", strFileDir, DateTime.Now.ToString("yyyyMMdd"), m_FileTail);
             }
             // Only the append is serialized. The file-name choice above runs outside the lock, and
             // the lock is static, so it covers every instance in this process but not other

@@ -181,6 +181,7 @@ namespace App.NorbeRex
 
                 //關掉指定的.xml檔
                 xmlWriter.Close();
+                data = string.Empty;
             }
             else
             {
@@ -208,8 +209,9 @@ namespace App.NorbeRex
         //加入Exception
         public void SaveExceptionToLog(System.Exception e)
         {
-            // Each save rewrites the whole file. The content is the cached inner XML of the root
-            // element plus one new entry.
+            // Each save rewrites the whole file. The content is the inner XML of the root element,
+            // read again here, plus one new entry.
+            toDayFile = string.Empty;
             CreateErrorLog();
 
             try
@@ -223,9 +225,8 @@ namespace App.NorbeRex
                 //插入Dtd
                 xmlWriter.WriteDocType(XML_ERRORLOG, null, XML_ERRORLOG_DTD, null);
                 xmlWriter.WriteStartElement(XML_ERRORLOG);
-                // The cached data is from the last load by CreateErrorLog, not from this call.
-                // Entries added to the file since then by another instance, or by
-                // SaveSQLExceptionToLog, are dropped on this rewrite.
+                // The data was read by CreateErrorLog in this call, so entries added to the file
+                // earlier, by any instance or save, are kept.
                 xmlWriter.WriteRaw(data);
                 //寫入<exception>
                 WriteException(e, xmlWriter);
@@ -247,6 +248,7 @@ namespace App.NorbeRex
         {
             // Same whole-file rewrite as the exception overload, but the entry holds only time and
             // description.
+            toDayFile = string.Empty;
             CreateErrorLog();
 
             try
@@ -307,16 +309,17 @@ namespace App.NorbeRex
         public void SaveSQLExceptionToLog(System.Exception e, SQLiteCommand sqlComm)
         {
 
-            // Unlike the other saves, this one re-reads the current file first, so entries written
+            // Like the other saves, this one re-reads the current file first, so entries written
             // since the cached load are kept.
             CreateErrorLog();
             XmlTextWriter xmlWriter = null;
+            XmlTextReader xmlReader = null;
             try
             {
                 String dataAll = null;
                 //，執行讀取動作
                 //new XmlTextReader
-                XmlTextReader xmlReader = new XmlTextReader(m_logFileName);
+                xmlReader = new XmlTextReader(m_logFileName);
 
                 //不解析外部資源
                 xmlReader.XmlResolver = null;
@@ -353,12 +356,16 @@ namespace App.NorbeRex
             catch (System.Exception ex)
             {
                 // Rethrowing with "throw ex" resets the stack trace. The finally block below still
-                // closes the writer even after Close has already run.
+                // closes the reader and writer even after Close has already run.
                 throw ex;
             }
             finally
             {
                 //關掉指定的.xml檔
+                if (xmlReader != null)
+                {
+                    xmlReader.Close();
+                }
                 if (xmlWriter != null)
                 {
                     xmlWriter.Close();

@@ -81,9 +81,9 @@ namespace App.NorbeRex
             liteComm.Connection = liteConn;
         }
         /// <summary>
-        /// Every call builds a fresh connection and command on the shared object. Parameters and
-        /// any open transaction on the previous command are lost, and the old connection is not
-        /// closed.
+        /// Every call builds a fresh connection and command on the shared object. Parameters on the
+        /// previous command are lost, and the old connection is closed, which rolls back a
+        /// transaction still open on it.
         /// </summary>
         public static IxlemexLITEDB ixlemexLiteCore(DBFileEnum _sqlenum = DBFileEnum.Saleldb, bool _Tran = false)
         {
@@ -94,6 +94,7 @@ namespace App.NorbeRex
                 SharonliteDB = new IxlemexLITEDB(_sqlenum, _Tran);
             }
 
+            SharonliteDB.liteConn.Close();
             SharonliteDB.sqliteEnum = _sqlenum;
             SharonliteDB.CreateConnector();
 
@@ -178,15 +179,22 @@ namespace App.NorbeRex
             //宣告物件
             this.liteDa = new SQLiteDataAdapter(this.liteComm);
             DataTable dgData = new DataTable();
+            bool bWasOpen = this.liteComm.Connection.State == ConnectionState.Open;
 
             try
             {
                 //連線打開
-                this.liteComm.Connection.Open();
+                if (!bWasOpen)
+                {
+                    this.liteComm.Connection.Open();
+                }
                 //撈取Command中的Table進DataBaSE
                 this.liteDa.Fill(dgData);
                 //連線關閉
-                this.liteComm.Connection.Close();
+                if (!bWasOpen)
+                {
+                    this.liteComm.Connection.Close();
+                }
 
             }
             catch (SQLiteException ex)
@@ -202,13 +210,13 @@ namespace App.NorbeRex
             finally
             {
                 //連線關閉
-                if (this.liteComm.Connection.State == ConnectionState.Open)
+                if (!bWasOpen && this.liteComm.Connection.State == ConnectionState.Open)
                 {
                     this.liteComm.Connection.Close();
                 }
             }
-            // This method opens its own connection. Calling it while a transactional command holds
-            // the connection open makes Open throw, and that exception is logged the same way.
+            // A connection that a transactional command holds open is used as it is and left open,
+            // so the query sees the pending work and the transaction goes on.
             return dgData;
         }
         //DSCommand 要回傳DataSet。
@@ -219,15 +227,22 @@ namespace App.NorbeRex
             // The list argument is not read. The table name comes from ProTableName, and when that
             // is null the adapter's default name applies.
             this.liteDa = new SQLiteDataAdapter(this.liteComm);
+            bool bWasOpen = this.liteComm.Connection.State == ConnectionState.Open;
 
             try
             {
                 //連線打開
-                this.liteComm.Connection.Open();
+                if (!bWasOpen)
+                {
+                    this.liteComm.Connection.Open();
+                }
                 //撈取Command中的Table進DataBaSE
                 this.liteDa.Fill(lstDataSet, ProTableName);
                 //連線關閉
-                this.liteComm.Connection.Close();
+                if (!bWasOpen)
+                {
+                    this.liteComm.Connection.Close();
+                }
 
             }
             catch (SQLiteException ex)
@@ -241,7 +256,7 @@ namespace App.NorbeRex
             finally
             {
                 //連線關閉
-                if (liteComm.Connection.State == ConnectionState.Open)
+                if (!bWasOpen && liteComm.Connection.State == ConnectionState.Open)
                 {
                     liteComm.Connection.Close();
                 }
@@ -252,21 +267,38 @@ namespace App.NorbeRex
         public Dictionary<string, string> ExecuteDicReader()
         {
             Dictionary<string, string> retDic = new Dictionary<string, string>();
-            // There is no try or finally here, so a failure leaves the reader and connection open.
+            // The reader, and the connection when it was opened here, are closed on failure too.
             // Column names are upper-cased as keys.
-            this.liteComm.Connection.Open();
-            SQLiteDataReader drDataReader = this.liteComm.ExecuteReader();
-            while (drDataReader.Read())
+            bool bWasOpen = this.liteComm.Connection.State == ConnectionState.Open;
+            if (!bWasOpen)
             {
-                for (int colIndex = 0; colIndex < drDataReader.FieldCount; colIndex++)
+                this.liteComm.Connection.Open();
+            }
+            SQLiteDataReader drDataReader = null;
+            try
+            {
+                drDataReader = this.liteComm.ExecuteReader();
+                if (drDataReader.Read())
                 {
-                    // Add throws when a key repeats. A second row, or two columns that upper-case
-                    // to the same name, raises ArgumentException, so only single-row results work.
-                    retDic.Add(drDataReader.GetName(colIndex).ToUpper(), drDataReader[colIndex].ToString());
+                    for (int colIndex = 0; colIndex < drDataReader.FieldCount; colIndex++)
+                    {
+                        // Only the first row is read. Add still throws when two columns upper-case
+                        // to the same name.
+                        retDic.Add(drDataReader.GetName(colIndex).ToUpper(), drDataReader[colIndex].ToString());
+                    }
                 }
             }
-            drDataReader.Close();
-            this.liteComm.Connection.Close();
+            finally
+            {
+                if (drDataReader != null)
+                {
+                    drDataReader.Close();
+                }
+                if (!bWasOpen)
+                {
+                    this.liteComm.Connection.Close();
+                }
+            }
             return retDic;
         }
 
@@ -305,7 +337,10 @@ namespace App.NorbeRex
                 // though no rows changed. With a transaction it is rolled back and rethrown.
                 if (Tran)
                 {//啟用交易行為
-                    this.liteComm.Transaction.Rollback();
+                    if (this.liteComm.Transaction?.Connection != null)
+                    {
+                        this.liteComm.Transaction.Rollback();
+                    }
                     this.liteComm.Connection.Close();
                     throw;
                 }
@@ -317,7 +352,10 @@ namespace App.NorbeRex
                 ErrorLog.Instance().SaveExceptionToLog(ex);
                 if (Tran)
                 {//啟用交易行為
-                    this.liteComm.Transaction.Rollback();
+                    if (this.liteComm.Transaction?.Connection != null)
+                    {
+                        this.liteComm.Transaction.Rollback();
+                    }
                     this.liteComm.Connection.Close();
                     throw;
                 }
@@ -374,7 +412,10 @@ namespace App.NorbeRex
                 // mode.
                 if (Tran)
                 {//啟用交易行為
-                    this.liteComm.Transaction.Rollback();
+                    if (this.liteComm.Transaction?.Connection != null)
+                    {
+                        this.liteComm.Transaction.Rollback();
+                    }
                     this.liteComm.Connection.Close();
                     throw;
                 }
@@ -386,7 +427,10 @@ namespace App.NorbeRex
                 ErrorLog.Instance().SaveExceptionToLog(ex);
                 if (Tran)
                 {//啟用交易行為
-                    this.liteComm.Transaction.Rollback();
+                    if (this.liteComm.Transaction?.Connection != null)
+                    {
+                        this.liteComm.Transaction.Rollback();
+                    }
                     this.liteComm.Connection.Close();
                     throw;
                 }
@@ -428,8 +472,8 @@ namespace App.NorbeRex
                 {
                     //記錄例外狀況
                     ErrorLog.Instance().SaveSQLExceptionToLog(ex, this.liteComm);
-                    // Rollback and commit failures are rethrown only when the DevType app setting
-                    // is "Dev". Otherwise they are just logged.
+                    // Rollback failures are rethrown only when the DevType app setting is "Dev".
+                    // Otherwise they are just logged.
                     if (ConfigurationManager.AppSettings["DevType"] == "Dev")
                     {
                         throw;
@@ -456,8 +500,8 @@ namespace App.NorbeRex
         //Commit交易行為
         public void Commit()
         {
-            // The same rule applies to Commit. Because the transaction is kept, a later
-            // transactional call on the reopened connection starts a new one.
+            // A failed commit is rethrown whatever the DevType app setting. Because the transaction
+            // is kept, a later transactional call on the reopened connection starts a new one.
             if (this.liteComm.Transaction == null)
             {
                 return;
@@ -474,19 +518,13 @@ namespace App.NorbeRex
                 {
                     //記錄例外狀況
                     ErrorLog.Instance().SaveSQLExceptionToLog(ex, this.liteComm);
-                    if (ConfigurationManager.AppSettings["DevType"] == "Dev")
-                    {
-                        throw;
-                    }
+                    throw;
                 }
                 catch (Exception ex)
                 {
                     //記錄例外狀況
                     ErrorLog.Instance().SaveExceptionToLog(ex);
-                    if (ConfigurationManager.AppSettings["DevType"] == "Dev")
-                    {
-                        throw;
-                    }
+                    throw;
                 }
                 finally
                 {

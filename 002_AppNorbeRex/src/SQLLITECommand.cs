@@ -235,6 +235,7 @@ namespace App.NorbeRex
         public System.Data.DataSet DSCommand()
         {
             dsAp = new SQLiteDataAdapter(this.sqlComm);
+            bool bWasOpen = this.sqlComm.Connection.State == ConnectionState.Open;
             try
             {
                 // The DataSet is kept across calls, and Fill adds rows into the table named by
@@ -244,13 +245,20 @@ namespace App.NorbeRex
                 {
                     ds = new DataSet();
                 }
-                this.sqlComm.Connection.Open();
+                // A connection that a transactional call left open is used as it is and stays open.
+                if (!bWasOpen)
+                {
+                    this.sqlComm.Connection.Open();
+                }
                 // The connection is opened before the lock is taken, so the open itself is not
                 // serialized.
                 sqliteLock.EnterWriteLock();
                 dsAp.Fill(ds, ProTableName);
                 sqliteLock.ExitWriteLock();
-                this.sqlComm.Connection.Close();
+                if (!bWasOpen)
+                {
+                    this.sqlComm.Connection.Close();
+                }
             }
             catch (SQLiteException ex)
             {
@@ -264,11 +272,15 @@ namespace App.NorbeRex
             catch (Exception e1)
             {
                 //處理CLR 例外信息...
+                if (sqliteLock.IsWriteLockHeld)
+                {
+                    sqliteLock.ExitWriteLock();
+                }
                 ErrorLog.Instance("").SaveExceptionToLog(e1);
             }
             finally
             {
-                if (sqlComm.Connection.State == ConnectionState.Open)
+                if (!bWasOpen && sqlComm.Connection.State == ConnectionState.Open)
                 {
                     sqlComm.Connection.Close();
                 }
@@ -284,6 +296,7 @@ namespace App.NorbeRex
         public System.Data.DataTable DTCommand()
         {
             dsAp = new SQLiteDataAdapter(this.sqlComm);
+            bool bWasOpen = this.sqlComm.Connection.State == ConnectionState.Open;
             try
             {
                 // The DataTable is kept across calls, so rows from repeated fills collect in it
@@ -292,11 +305,17 @@ namespace App.NorbeRex
                 {
                     dt = new DataTable();
                 }
-                this.sqlComm.Connection.Open();
+                if (!bWasOpen)
+                {
+                    this.sqlComm.Connection.Open();
+                }
                 sqliteLock.EnterWriteLock();
                 dsAp.Fill(dt);
                 sqliteLock.ExitWriteLock();
-                this.sqlComm.Connection.Close();
+                if (!bWasOpen)
+                {
+                    this.sqlComm.Connection.Close();
+                }
             }
             catch (SQLiteException ex)
             {
@@ -310,11 +329,15 @@ namespace App.NorbeRex
             catch (Exception e1)
             {
                 //處理CLR 例外信息...
+                if (sqliteLock.IsWriteLockHeld)
+                {
+                    sqliteLock.ExitWriteLock();
+                }
                 ErrorLog.Instance("").SaveExceptionToLog(e1);
             }
             finally
             {
-                if (sqlComm.Connection.State == ConnectionState.Open)
+                if (!bWasOpen && sqlComm.Connection.State == ConnectionState.Open)
                 {
                     sqlComm.Connection.Close();
                 }
@@ -378,7 +401,10 @@ namespace App.NorbeRex
                 // returned.
                 if (TranUse)
                 {
-                    this.sqlComm.Transaction.Rollback();
+                    if (this.sqlComm.Transaction?.Connection != null)
+                    {
+                        this.sqlComm.Transaction.Rollback();
+                    }
                     this.sqlComm.Connection.Close();
                     throw;
                 }
@@ -386,10 +412,17 @@ namespace App.NorbeRex
             catch (Exception Clrerr)
             {
                 //處理CLR 例外信息...
+                if (sqliteLock.IsWriteLockHeld)
+                {
+                    sqliteLock.ExitWriteLock();
+                }
                 ErrorLog.Instance("").SaveExceptionToLog(Clrerr);
                 if (TranUse)
                 {
-                    this.sqlComm.Transaction.Rollback();
+                    if (this.sqlComm.Transaction?.Connection != null)
+                    {
+                        this.sqlComm.Transaction.Rollback();
+                    }
                     this.sqlComm.Connection.Close();
                     throw;
                 }
@@ -449,7 +482,10 @@ namespace App.NorbeRex
                 // error is only logged and null is returned.
                 if (TranUse)
                 {
-                    this.sqlComm.Transaction.Rollback();
+                    if (this.sqlComm.Transaction?.Connection != null)
+                    {
+                        this.sqlComm.Transaction.Rollback();
+                    }
                     this.sqlComm.Connection.Close();
                     throw;
                 }
@@ -457,10 +493,17 @@ namespace App.NorbeRex
             catch (Exception Clrerr)
             {
                 //處理CLR 例外信息...
+                if (sqliteLock.IsWriteLockHeld)
+                {
+                    sqliteLock.ExitWriteLock();
+                }
                 ErrorLog.Instance("").SaveExceptionToLog(Clrerr);
                 if (TranUse)
                 {
-                    this.sqlComm.Transaction.Rollback();
+                    if (this.sqlComm.Transaction?.Connection != null)
+                    {
+                        this.sqlComm.Transaction.Rollback();
+                    }
                     this.sqlComm.Connection.Close();
                     throw;
                 }
@@ -548,21 +591,15 @@ namespace App.NorbeRex
                 {
                     //處理SQL的例外信息...
                     ErrorLog.Instance("").SaveSQLExceptionToLog(sqlErr, this.sqlComm);
-                    // A failed commit is rethrown only when the DevType app setting equals "Dev".
-                    // Otherwise it is logged and swallowed.
-                    if (ConfigurationManager.AppSettings["DevType"] == "Dev")
-                    {
-                        throw;
-                    }
+                    // A failed commit is rethrown whatever the DevType app setting, so the caller
+                    // does not take the lost work as saved.
+                    throw;
                 }
                 catch (Exception Clrerr)
                 {
                     //處理CLR 例外信息...
                     ErrorLog.Instance("").SaveExceptionToLog(Clrerr);
-                    if (ConfigurationManager.AppSettings["DevType"] == "Dev")
-                    {
-                        throw;
-                    }
+                    throw;
                 }
                 finally
                 {
