@@ -229,6 +229,11 @@ namespace Tests
                 s.Click(s.Rows, 0, "SaleAdress", true);
                 Assert.Equal(new[] { "245000", "240000" }, s.Column("WarrantPrc", s.Sub));
                 Assert.Equal(new[] { "1201호", "1201호" }, s.Column("DetailAddress", s.Sub));
+
+                // A complex the service gives no offers for falls back to the unit lookup, where neither offer nor basic info has a 호.
+                s.Sub.DataClear();
+                s.Form.KBArticleDataSerch("31000104", "0", "");
+                Assert.Equal(new[] { "" }, s.Column("DetailAddress", s.Sub));
             }
         }
 
@@ -260,6 +265,10 @@ namespace Tests
                 s.Get<PopupDetailViewer>("ucDetailViewer").btnHeaderDetailFind.PerformClick();
                 Assert.Equal("302 호", s.Column("FindDetail")[0]);
                 Assert.All(s.Column("DetailAddress", s.Sub), a => Assert.Equal("302 호", a));
+
+                // A panel holding no offers has nothing to find by.
+                s.Sub.DataClear();
+                Assert.Equal("죄송합니다. 주소를 찾을수 없습니다.", Alert(s.Get<PopupDetailViewer>("ucDetailViewer").btnHeaderDetailFind.PerformClick));
             }
         }
 

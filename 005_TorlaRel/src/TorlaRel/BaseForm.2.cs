@@ -35,8 +35,8 @@ namespace TorlaRel
             {
                 var vlModel = wmBiz.GetSendAsync<List<ArticleList>>("/api/articles", param).Result;
 
-                // Cleared before the loop because the save task below reads this same list. Invoke
-                // returns only after the loop ends, so the task always sees the full set of
+                // Cleared before the loop because the save task below is given a copy of this list.
+                // Invoke returns only after the loop ends, so the copy always holds the full set of
                 // details.
                 articleDetailData.Clear();
                 // Invoke is synchronous, so the loop runs on the UI thread and each detail request
@@ -47,19 +47,19 @@ namespace TorlaRel
                     for (int i = 0; i < vlModel.Count; i++)
                     {
                         var model = wmBiz.GetSendAsync<ArticleDetailData>("/api/articles/" + vlModel[i].articleNo + "?ComplexNo=").Result;
-                        // A list entry with longitude "0" has no coordinates. They are copied from
-                        // the detail response so the vlModel list that gets saved carries real
-                        // positions.
-                        if (vlModel[i].longitude == "0")
-                        {
-                            vlModel[i].longitude = model.articleDetail.longitude;
-                            vlModel[i].latitude = model.articleDetail.latitude;
-                        }
                         articleDetailData.Add(model);
-                        ucDetailViewer.PrimaryHeader = enumSale;
-                        ucDetailViewer.PrimaryHeaderTitle = "[" + model.articleDetail.tradeTypeName + "] " + model.articleDetail.articleName + " 매물";
                         if (model != null)
                         {
+                            // A list entry with longitude "0" has no coordinates. They are copied from
+                            // the detail response so the vlModel list that gets saved carries real
+                            // positions.
+                            if (vlModel[i].longitude == "0")
+                            {
+                                vlModel[i].longitude = model.articleDetail.longitude;
+                                vlModel[i].latitude = model.articleDetail.latitude;
+                            }
+                            ucDetailViewer.PrimaryHeader = enumSale;
+                            ucDetailViewer.PrimaryHeaderTitle = "[" + model.articleDetail.tradeTypeName + "] " + model.articleDetail.articleName + " 매물";
                             // The owner-listed alert is shown only when the search returned
                             // exactly one article. With several results it would pop up once per
                             // offer.
@@ -91,16 +91,17 @@ namespace TorlaRel
                         }
                     }
                 }));
-                // Saving runs off the UI thread after the grid is filled. It holds references to
-                // vlModel and articleDetailData, not copies, so later changes to either list
-                // before the save runs are stored too.
+                // Saving runs off the UI thread after the grid is filled. It is given a copy of
+                // articleDetailData, so a later search that clears and refills the list does not
+                // change what this save stores.
+                List<ArticleDetailData> details = articleDetailData.ToList();
                 Task.Factory.StartNew(() =>
                 {
                     using (LiteDAL db = new LiteDAL())
                     {
                         // Only the first entry of drArea is used as the area code for the stored
                         // rows.
-                        db.SetSaleDetailViewDataSave(enumSale, GlobalData.AreaCode.drArea[0].ToString(), vlModel, articleDetailData, ComplexNo);
+                        db.SetSaleDetailViewDataSave(enumSale, GlobalData.AreaCode.drArea[0].ToString(), vlModel, details, ComplexNo);
                     }
                 });
             }
@@ -169,15 +170,15 @@ namespace TorlaRel
                         else if (models.dataBody.data.propertyList[i].매물거래구분 == "2")
                         {
                             row.Cells.AddRange(new[] {
-                                new Cell("WarrantPrc", CheckNull(models.dataBody.data.propertyList[i].전세가), CheckNull(models.dataBody.data.propertyList[i].전세가), detailTable.rightStyle),
+                                new Cell("WarrantPrc", CheckNull(models.dataBody.data.propertyList[i].전세가), CheckNullInt(models.dataBody.data.propertyList[i].전세가), detailTable.rightStyle),
                                 new Cell("rentPrice", "0", 0, detailTable.rightStyle),
                             });
                         }
                         else if (models.dataBody.data.propertyList[i].매물거래구분 == "3")
                         {
                             row.Cells.AddRange(new[] {
-                                new Cell("WarrantPrc", CheckNull(models.dataBody.data.propertyList[i].월세보증금), CheckNull(models.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle),
-                                new Cell("rentPrice", CheckNull(models.dataBody.data.propertyList[i].월세가), CheckNull(models.dataBody.data.propertyList[i].월세가), detailTable.rightStyle),
+                                new Cell("WarrantPrc", CheckNull(models.dataBody.data.propertyList[i].월세보증금), CheckNullInt(models.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle),
+                                new Cell("rentPrice", CheckNull(models.dataBody.data.propertyList[i].월세가), CheckNullInt(models.dataBody.data.propertyList[i].월세가), detailTable.rightStyle),
                             });
                         }
 
@@ -190,7 +191,7 @@ namespace TorlaRel
                                 new Cell("representativeTelNo", models.dataBody.data.propertyList[i].중개업소전화번호, detailTable.centerStyle),
                                 new Cell("cellPhoneNo", models.dataBody.data.propertyList[i].중개업소대표자휴대폰번호, detailTable.centerStyle),
                                 new Cell("articleConfirmYMD", models.dataBody.data.propertyList[i].등록년월일, ucDetailViewer.subgrid.centerStyle),
-                                new Cell("articleFeatureDescription", models.dataBody.data.propertyList[i].특징광고내용.Replace("\r", string.Empty).Replace("\n", string.Empty), ucDetailViewer.subgrid.leftStyle),
+                                new Cell("articleFeatureDescription", CheckArticleFeatureDesc(models.dataBody.data.propertyList[i].특징광고내용), ucDetailViewer.subgrid.leftStyle),
                                 new Cell("realterId", string.Empty),
                                 new Cell("realestateTypeCode", string.Empty),
                                 new Cell("articleno", ArticleNo)

@@ -83,7 +83,7 @@ namespace TorlaRel
                                     // JSON when neither the offer nor the basic info gives one.
                                     if (String.IsNullOrEmpty(value))
                                     {
-                                        value = JsonConvert.DeserializeObject<App.RalriTec.AptSalePropertyList>(jsonData).건물호명;
+                                        value = JsonConvert.DeserializeObject<App.RalriTec.AptSalePropertyList>(jsonData)?.건물호명;
                                     }
                                 }
                             }
@@ -138,17 +138,17 @@ namespace TorlaRel
                         // so the following cells shift left.
                         if (apiData.dataBody.data.propertyList[i].매물거래구분 == "1")
                         {
-                            // Only this branch passes CheckNullInt as the sort value; the others
-                            // pass CheckNull.
+                            // Every branch passes CheckNullInt as the sort value, so prices sort
+                            // as numbers.
                             r.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(apiData.dataBody.data.propertyList[i].매매가), CheckNullInt(apiData.dataBody.data.propertyList[i].매매가), detailTable.rightStyle),new Cell("rentPrice", "0", 0, detailTable.rightStyle)});
                         }
                         else if (apiData.dataBody.data.propertyList[i].매물거래구분 == "2")
                         {
-                            r.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(apiData.dataBody.data.propertyList[i].전세가), CheckNull(apiData.dataBody.data.propertyList[i].전세가), detailTable.rightStyle), new Cell("rentPrice", "0", 0, detailTable.rightStyle) });
+                            r.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(apiData.dataBody.data.propertyList[i].전세가), CheckNullInt(apiData.dataBody.data.propertyList[i].전세가), detailTable.rightStyle), new Cell("rentPrice", "0", 0, detailTable.rightStyle) });
                         }
                         else if (apiData.dataBody.data.propertyList[i].매물거래구분 == "3")
                         {
-                            r.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(apiData.dataBody.data.propertyList[i].월세보증금), CheckNull(apiData.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle), new Cell("rentPrice", CheckNull(apiData.dataBody.data.propertyList[i].월세가), CheckNull(apiData.dataBody.data.propertyList[i].월세가), detailTable.rightStyle) });
+                            r.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(apiData.dataBody.data.propertyList[i].월세보증금), CheckNullInt(apiData.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle), new Cell("rentPrice", CheckNull(apiData.dataBody.data.propertyList[i].월세가), CheckNullInt(apiData.dataBody.data.propertyList[i].월세가), detailTable.rightStyle) });
                         }
 
                         r.Cells.AddRange(

@@ -64,11 +64,11 @@ namespace TorlaRel
                         row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].매매가), CheckNullInt(gdata.dataBody.data.propertyList[i].매매가), detailTable.rightStyle),
                                                         new Cell("rentPrice", "0", 0, detailTable.rightStyle) });
                     else if (gdata.dataBody.data.propertyList[i].매물거래구분 == "2")
-                        row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].전세가), CheckNull(gdata.dataBody.data.propertyList[i].전세가), detailTable.rightStyle),
+                        row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].전세가), CheckNullInt(gdata.dataBody.data.propertyList[i].전세가), detailTable.rightStyle),
                                                         new Cell("rentPrice", "0", 0, detailTable.rightStyle) });
                     else if (gdata.dataBody.data.propertyList[i].매물거래구분 == "3")
-                        row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].월세보증금), CheckNull(gdata.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle),
-                                                        new Cell("rentPrice", CheckNull(gdata.dataBody.data.propertyList[i].월세가), CheckNull(gdata.dataBody.data.propertyList[i].월세가), detailTable.rightStyle)});
+                        row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].월세보증금), CheckNullInt(gdata.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle),
+                                                        new Cell("rentPrice", CheckNull(gdata.dataBody.data.propertyList[i].월세가), CheckNullInt(gdata.dataBody.data.propertyList[i].월세가), detailTable.rightStyle)});
 
                     // Line breaks are stripped from 특징광고내용 because the detail-find handler later
                     // uses this cell's text as a database search key.
@@ -77,7 +77,7 @@ namespace TorlaRel
                                                     new Cell("representativeTelNo", gdata.dataBody.data.propertyList[i].중개업소전화번호, detailTable.centerStyle),
                                                     new Cell("cellPhoneNo", gdata.dataBody.data.propertyList[i].중개업소대표자휴대폰번호, detailTable.centerStyle),
                                                     new Cell("articleConfirmYMD", gdata.dataBody.data.propertyList[i].등록년월일, ucDetailViewer.subgrid.centerStyle),
-                                                    new Cell("articleFeatureDescription", gdata.dataBody.data.propertyList[i].특징광고내용.Replace("\r", string.Empty).Replace("\n", string.Empty), ucDetailViewer.subgrid.leftStyle),
+                                                    new Cell("articleFeatureDescription", CheckArticleFeatureDesc(gdata.dataBody.data.propertyList[i].특징광고내용), ucDetailViewer.subgrid.leftStyle),
                                                     new Cell("realterId", string.Empty),
                                                     new Cell("realestateTypeCode", string.Empty),
                                                     new Cell("articleno", ArticleNo)});
@@ -158,18 +158,18 @@ namespace TorlaRel
                                 row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].매매가), CheckNullInt(gdata.dataBody.data.propertyList[i].매매가), detailTable.rightStyle),
                                                                 new Cell("rentPrice", "0", 0, detailTable.rightStyle) });
                             else if (gdata.dataBody.data.propertyList[i].매물거래구분 == "2")
-                                row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].전세가), CheckNull(gdata.dataBody.data.propertyList[i].전세가), detailTable.rightStyle),
+                                row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].전세가), CheckNullInt(gdata.dataBody.data.propertyList[i].전세가), detailTable.rightStyle),
                                                                 new Cell("rentPrice", "0", 0, detailTable.rightStyle) });
                             else if (gdata.dataBody.data.propertyList[i].매물거래구분 == "3")
-                                row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].월세보증금), CheckNull(gdata.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle),
-                                                                new Cell("rentPrice", CheckNull(gdata.dataBody.data.propertyList[i].월세가), CheckNull(gdata.dataBody.data.propertyList[i].월세가), detailTable.rightStyle)});
+                                row.Cells.AddRange(new Cell[] { new Cell("WarrantPrc", CheckNull(gdata.dataBody.data.propertyList[i].월세보증금), CheckNullInt(gdata.dataBody.data.propertyList[i].월세보증금), detailTable.rightStyle),
+                                                                new Cell("rentPrice", CheckNull(gdata.dataBody.data.propertyList[i].월세가), CheckNullInt(gdata.dataBody.data.propertyList[i].월세가), detailTable.rightStyle)});
 
                             row.Cells.AddRange(new Cell[] { new Cell("realtorName", gdata.dataBody.data.propertyList[i].중개업소명 ?? "", detailTable.centerStyle),
                                                             new Cell("representativeName", gdata.dataBody.data.propertyList[i].중개업소대표자명, detailTable.centerStyle),
                                                             new Cell("representativeTelNo", gdata.dataBody.data.propertyList[i].중개업소전화번호, detailTable.centerStyle),
                                                             new Cell("cellPhoneNo", gdata.dataBody.data.propertyList[i].중개업소대표자휴대폰번호, detailTable.centerStyle),
                                                             new Cell("articleConfirmYMD", gdata.dataBody.data.propertyList[i].등록년월일, ucDetailViewer.subgrid.centerStyle),
-                                                            new Cell("articleFeatureDescription", gdata.dataBody.data.propertyList[i].특징광고내용.Replace("\r", string.Empty).Replace("\n", string.Empty), ucDetailViewer.subgrid.leftStyle),
+                                                            new Cell("articleFeatureDescription", CheckArticleFeatureDesc(gdata.dataBody.data.propertyList[i].특징광고내용), ucDetailViewer.subgrid.leftStyle),
                                                             new Cell("realterId", string.Empty),
                                                             new Cell("realestateTypeCode", string.Empty),
                                                             new Cell("articleno", ArticleNo)});
@@ -218,9 +218,9 @@ namespace TorlaRel
                 }
 
                 // This fallback searches by all collected article numbers at once. The trailing
-                // comma is trimmed, so "'101','102'," becomes "'101','102'". The grid must have at
-                // least one row here, or Substring gets a negative length.
-                if (address == string.Empty)
+                // comma is trimmed, so "'101','102'," becomes "'101','102'". With no rows there is
+                // nothing to search by, and the address stays empty.
+                if (address == string.Empty && articleNos != string.Empty)
                 {
                     address = dal.GetArticleNoDetailInfoSearch(articleNos.Substring(0, articleNos.Length - 1));
                 }

@@ -15,6 +15,7 @@ namespace TorlaRel
                 var dongViewerForm = new DongViewer(hsCpList[0].Cells[4].Text, this.articleList);
                 dongViewerForm.Owner = this;
                 dongViewerForm.ShowDialog();
+                dongViewerForm.Dispose();
             }
         }
     }

@@ -237,6 +237,12 @@ namespace TorlaRel
             }
             else
             {
+                if (this.cbAreaDetail.SelectedItem == null || ((ComboData)cbAreaDetail.SelectedItem).Key == string.Empty)
+                {
+                    ControlCommon.AlertMsg(this.mForm, "검색할 지역을 선택해주세요.", enmType.Warning);
+                    return;
+                }
+
                 strComplexName = ((ComboData)cbAreaDetail.SelectedItem).Text;
             }
 
@@ -247,29 +253,40 @@ namespace TorlaRel
             }
 
             // The export runs off the UI thread, and only the final confirm dialog is marshalled
-            // back with Invoke. cbAreaDetail.SelectedItem is still read from inside this task.
+            // back with Invoke. The area key is read here, before the task starts. A failure is
+            // logged and shown on the status line, and the loading panel is hidden.
+            string strAreaDetail = ((ComboData)cbAreaDetail.SelectedItem).Key;
             Task.Factory.StartNew(() =>
             {
-                this.LoadingPanel(true);
-                ExcelMgr coll = new ExcelMgr(this.enumSale);
-                coll.OnCollectorCount += new ExcelMgr.ExcelCollectorCount(this.SetLoadingCount);
-                coll.OnCollectorMessage += new ExcelMgr.ExcelCollectorStatus(this.LoadingPaenlMsg);
-
-                // A JSON round-trip copy of articleList is passed in, so the background export
-                // never shares objects with the list the UI thread filters.
-                coll.ExcelCreate(strComplexCode, strComplexName, ((ComboData)cbAreaDetail.SelectedItem).Key, DeepCopy(articleList));
-                string strFile = coll.FileDirName;
-                this.LoadingPanel(false);
-
-                this.Invoke(new MethodInvoker(delegate ()
+                try
                 {
-                    if (ControlCommon.ConfirmMsg(this.mForm, "엑셀 생성을 완료하였습니다. 파일을 여시겠습니까?", enmType.Question) == DialogResult.OK)
+                    this.LoadingPanel(true);
+                    ExcelMgr coll = new ExcelMgr(this.enumSale);
+                    coll.OnCollectorCount += new ExcelMgr.ExcelCollectorCount(this.SetLoadingCount);
+                    coll.OnCollectorMessage += new ExcelMgr.ExcelCollectorStatus(this.LoadingPaenlMsg);
+
+                    // A JSON round-trip copy of articleList is passed in, so the background export
+                    // never shares objects with the list the UI thread filters.
+                    coll.ExcelCreate(strComplexCode, strComplexName, strAreaDetail, DeepCopy(articleList));
+                    string strFile = coll.FileDirName;
+                    this.LoadingPanel(false);
+
+                    this.Invoke(new MethodInvoker(delegate ()
                     {
-                        ProcessStartInfo pInfo = new ProcessStartInfo();
-                        pInfo.FileName = strFile;
-                        Process.Start(pInfo);
-                    }
-                }));
+                        if (ControlCommon.ConfirmMsg(this.mForm, "엑셀 생성을 완료하였습니다. 파일을 여시겠습니까?", enmType.Question) == DialogResult.OK)
+                        {
+                            ProcessStartInfo pInfo = new ProcessStartInfo();
+                            pInfo.FileName = strFile;
+                            Process.Start(pInfo);
+                        }
+                    }));
+                }
+                catch (Exception ex)
+                {
+                    GlobalData.errorLog.SaveExceptionToLog(ex);
+                    this.LoadingPanel(false);
+                    this.Invoke(new MethodInvoker(delegate () { MainStatusDispaly(ex.GetBaseException().Message, enmType.Warning); }));
+                }
             });
 
         }
@@ -481,14 +498,14 @@ namespace TorlaRel
                     vlDetail.articleDetail.etcAddress = string.Empty;
                 }
 
-                // The Kakao address is removed first, so the later "번지" replacements only find
-                // text left over after that. The result always starts with a space.
+                // The Kakao address with its "번지" suffix is removed before the bare address, so
+                // no stray suffix is left. The result always starts with a space.
                 AddrData =  " "
-                + vlDetail.articleBuildingRegister.bldNm.Replace(kakaoAddr, string.Empty).Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty)
+                + vlDetail.articleBuildingRegister.bldNm.Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty).Replace(kakaoAddr, string.Empty)
 
                                 + " "
 
-                + vlDetail.articleDetail.etcAddress.Replace(kakaoAddr, string.Empty).Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty);
+                + vlDetail.articleDetail.etcAddress.Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty).Replace(kakaoAddr, string.Empty);
 
             }
             else
@@ -501,11 +518,11 @@ namespace TorlaRel
                 // With no building register, articleName is used instead. articleName is not
                 // null-guarded here.
                 AddrData = " "
-                    + vlDetail.articleDetail.articleName.Replace(kakaoAddr, string.Empty).Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty)
+                    + vlDetail.articleDetail.articleName.Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty).Replace(kakaoAddr, string.Empty)
 
                                     + " "
 
-                    + vlDetail.articleDetail.etcAddress.Replace(kakaoAddr, string.Empty).Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty);
+                    + vlDetail.articleDetail.etcAddress.Replace(kakaoAddr + "번지", string.Empty).Replace(kakaoAddr + " 번지", string.Empty).Replace(kakaoAddr, string.Empty);
             }
 
             return (AddrData, AddrData.Length * 16);
