@@ -38,6 +38,10 @@ namespace Tests
             Assert.Equal(new[] { "1100000000", "1168000000", "1168010100" },
                          new[] { GlobalData.AreaCode.AreaMain, GlobalData.AreaCode.AreaSub, GlobalData.AreaCode.AreaDetail });
             Assert.Equal("127.0366", GlobalData.AreaCode.drArea["map_x_crdn"]);
+
+            // Back to the sub placeholder: no detail of the former sub is left to choose.
+            sub.SelectedIndex = 0;
+            Assert.Empty(Texts(detail));
         }
     }
 }

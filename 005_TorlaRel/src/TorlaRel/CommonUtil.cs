@@ -324,7 +324,10 @@ namespace TorlaRel
         private void CboSub_SelectedIndexChanged(object sender, EventArgs e)
         {
             if ((cboSub.SelectedItem as ComboData).Key == string.Empty)
+            {
+                cboDetail.Items.Clear();
                 return;
+            }
 
             dtArea = new DataTable();
 
