@@ -293,6 +293,10 @@ namespace Tests
             using (var entry = new StreamWriter(archive.CreateEntry("new.txt").Open()))
                 entry.Write("1.0.4.4");
 
+            // Files an interrupted update left unpacked.
+            Directory.CreateDirectory(dir + "UpdateFile/WinUpdate/WinUpdate");
+            File.WriteAllText(dir + "UpdateFile/WinUpdate/WinUpdate/new.txt", "1.0.4.3");
+
             var said = new List<string>();
             MainForm main = null;
             Exception error = null;

@@ -57,7 +57,8 @@ namespace TorlaRel
             
             // Runs off the UI thread. The first request sends empty bdType, iPage and prneType and
             // dispatches each row to a viewer by its BDTYPE. N1 and N2 share newsViewer1, and rows
-            // with any other type are dropped.
+            // with any other type are dropped. The link handler is removed before it is added, so
+            // each viewer has it once however many rows it gets.
             Task.Factory.StartNew(() =>
             {
                 NewsData newsDatas = null;
@@ -75,31 +76,37 @@ namespace TorlaRel
                         case "N1":
                         case "N2":
                             this.newsViewer1.NewsDataRequest(newsDatas.rows[i]);
+                            this.newsViewer1.newsLinkShow -= newsViewer1_newsLinkShow;
                             this.newsViewer1.newsLinkShow += newsViewer1_newsLinkShow;
                             break;
 
                         case "N4":
                             this.newsViewer2.NewsDataRequest(newsDatas.rows[i]);
+                            this.newsViewer2.newsLinkShow -= newsViewer1_newsLinkShow;
                             this.newsViewer2.newsLinkShow += newsViewer1_newsLinkShow;
                             break;
 
                         case "N5":
                             this.newsViewer3.NewsDataRequest(newsDatas.rows[i]);
+                            this.newsViewer3.newsLinkShow -= newsViewer1_newsLinkShow;
                             this.newsViewer3.newsLinkShow += newsViewer1_newsLinkShow;
                             break;
 
                         case "N7":
                             this.newsViewer4.NewsDataRequest(newsDatas.rows[i]);
+                            this.newsViewer4.newsLinkShow -= newsViewer1_newsLinkShow;
                             this.newsViewer4.newsLinkShow += newsViewer1_newsLinkShow;
                             break;
 
                         case "N8":
                             this.newsViewer5.NewsDataRequest(newsDatas.rows[i]);
+                            this.newsViewer5.newsLinkShow -= newsViewer1_newsLinkShow;
                             this.newsViewer5.newsLinkShow += newsViewer1_newsLinkShow;
                             break;
 
                         case "N9":
                             this.newsViewer6.NewsDataRequest(newsDatas.rows[i]);
+                            this.newsViewer6.newsLinkShow -= newsViewer1_newsLinkShow;
                             this.newsViewer6.newsLinkShow += newsViewer1_newsLinkShow;
                             break;
                     }

@@ -540,10 +540,16 @@ namespace TorlaRel
                                 }
 
                                 //downloads your file from the URL
-                                WebClient myWebClient = new WebClient();
-                                myWebClient.DownloadFile(ConfigurationManager.AppSettings["WebHostType"] + "://" +
+                                using (WebClient myWebClient = new WebClient())
+                                    myWebClient.DownloadFile(ConfigurationManager.AppSettings["WebHostType"] + "://" +
                                                                                                        ConfigurationManager.AppSettings["WebDownLoadUrl"] +
                                                                                                        ConfigurationManager.AppSettings["WebDownLoadUrlDetail"], subPath);
+
+                                // Files left by an interrupted update would make the extraction fail.
+                                if (Directory.Exists(subPath2))
+                                {
+                                    Directory.Delete(subPath2, true);
+                                }
 
                                 ZipFile.ExtractToDirectory(subPath, subPath2);
 
@@ -666,6 +672,10 @@ namespace TorlaRel
         #region 즐겨찾기 메뉴 생성(동적)
         public void FavoriTopMenuSetting()
         {
+            // The images of the buttons being replaced are released with them.
+            foreach (KryptonRibbonGroupTriple oldTriple in kryptonRibbonGroup3.Items)
+                foreach (KryptonRibbonGroupButton oldBtn in oldTriple.Items)
+                    oldBtn.ImageLarge?.Dispose();
             kryptonRibbonGroup3.Items.Clear();
 
             DataTable dtData = new DataTable();
