@@ -312,6 +312,8 @@ namespace TorlaRel
                     SQL.Append(" ('" + SqlText(artList[i].articleNo) + "', '" + artList[i].longitude + "', '" + artList[i].latitude + "', '" + DateTime.Now.ToString("yyyyMMdd") + "', '" + SqlText(AreaCD) + "', '" + SqlText(ComplexNo) + "', '" + SqlText(JsonConvert.SerializeObject(artList[i])) + "'), ");
                 }
 
+                // A listing whose detail request came back empty is stored without its detail.
+                if (artDetail[i] == null) continue;
                 SQLUpdate.Append(" UPDATE tbarticleMain SET ArticleDetailData=@Detail" + i + " WHERE ArticleNo='" + SqlText(artDetail[i].articleDetail.articleNo) + "'; ");
                 dicDetail.Add("Detail" + i, JsonConvert.SerializeObject(artDetail[i]));
 
