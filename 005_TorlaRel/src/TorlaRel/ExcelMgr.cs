@@ -10,9 +10,7 @@ using System.Data;
 using System.Drawing;
 using System.Security.Policy;
 using System.Text;
-using System.Threading.Tasks;
 using DataTable = System.Data.DataTable;
-using Action = System.Action;
 
 namespace TorlaRel
 {
