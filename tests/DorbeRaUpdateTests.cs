@@ -37,11 +37,11 @@ namespace Tests
             Directory.CreateDirectory(left);
             File.WriteAllText(Path.Combine(left, "a.txt"), "left a");
 
-            using (var form = new Form1 { AppDir = appDir })
+            using (var form = new UpdateForm { AppDir = appDir })
             {
-                typeof(Form1).GetProperty("cLog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new AppLog("update"));
+                typeof(UpdateForm).GetProperty("cLog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new AppLog("update"));
                 form.Step2_FileDonwLoad();
-                var log = (System.Windows.Forms.TextBox)typeof(Form1).GetField("txtLog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var log = (System.Windows.Forms.TextBox)typeof(UpdateForm).GetField("txtLog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Assert.Contains("Step2. 업데이트 파일 배포 완료", log.Text);
             }
 
@@ -55,9 +55,9 @@ namespace Tests
         public void Step1EndsWhenTheProcessNameSettingIsMissing()
         {
             // The tests' App.config has no CheckProcessName: the check fails before it matches or ends any process.
-            using (var form = new Form1())
+            using (var form = new UpdateForm())
             {
-                typeof(Form1).GetProperty("cLog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new AppLog("update"));
+                typeof(UpdateForm).GetProperty("cLog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new AppLog("update"));
                 Assert.True(Task.Run(() => form.Step1_ProecessCheck()).Wait(10000));
             }
         }

@@ -12,7 +12,7 @@ using App.NorbeRex;
 
 namespace DorbeRa
 {
-    public partial class Form1 : Form
+    public partial class UpdateForm : Form
     {
         public string AppDir { get; set; } = AppDomain.CurrentDomain.BaseDirectory ?? "";
         private AppLog cLog { get; set; }
@@ -21,7 +21,7 @@ namespace DorbeRa
         string downFullName { get; set; }
         string saveFullName { get; set; }
 
-        public Form1()
+        public UpdateForm()
         {
             InitializeComponent();
         }
@@ -29,7 +29,7 @@ namespace DorbeRa
         /// <summary>
         /// 폼 로드
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void UpdateForm_Load(object sender, EventArgs e)
         {
             cLog = new AppLog("update");
             Task.Factory.StartNew(() =>

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace DorbeRa {
-    partial class Form1 {
+    partial class UpdateForm {
         private PictureBox pictureBox1;
         private Label lblUpdate;
         private Label lblBoldTitle;
@@ -107,7 +107,7 @@ namespace DorbeRa {
             txtLog.Size = new System.Drawing.Size(430, 154);
             txtLog.TabIndex = 17;
             // 
-            // Form1
+            // UpdateForm
             // 
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             BackColor = System.Drawing.Color.White;
@@ -120,11 +120,11 @@ namespace DorbeRa {
             Controls.Add(txtLog);
             Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 129);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            Name = "Form1";
+            Name = "UpdateForm";
             Padding = new System.Windows.Forms.Padding(10, 0, 10, 10);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Form1";
-            Load += Form1_Load;
+            Load += UpdateForm_Load;
             ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
             ResumeLayout(false);
             PerformLayout();
