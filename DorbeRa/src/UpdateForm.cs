@@ -88,18 +88,18 @@ namespace DorbeRa
                 try
                 {
                     Process[] processlist = Process.GetProcesses();
-                    bool sOver = false;
+                    bool bKilled = false;
                     for (int i = 0; i < processlist.Length; i++)
                     {
                         if(sCheckProcessName.IndexOf(processlist[i].ProcessName) > -1)
                         {
-                            sOver = true;
+                            bKilled = true;
                             processlist[i].Kill();
                         }
                     }
 
                     Delay(1000);
-                    gnCheckChk = sOver;
+                    gnCheckChk = bKilled;
                 }
                 catch (Exception ex)
                 {
