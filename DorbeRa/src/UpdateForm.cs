@@ -145,8 +145,6 @@ namespace DorbeRa
 
             AddLog("Step2. 업데이트 파일 덮어씌우기 시작");
 
-            string[] dirs = Directory.GetFiles(saveFullName);
-
             CopyDirectory(saveFullName, AppDir);
             Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + @"UpdateFile",true);
             AddLog("Step2. 업데이트 파일 삭제 완료...");
