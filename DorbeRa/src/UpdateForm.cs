@@ -12,7 +12,7 @@ using App.NorbeRex;
 
 namespace DorbeRa
 {
-    public partial class Form1 : Form
+    public partial class UpdateForm : Form
     {
         public string AppDir { get; set; } = AppDomain.CurrentDomain.BaseDirectory ?? "";
         private AppLog cLog { get; set; }
@@ -21,7 +21,7 @@ namespace DorbeRa
         string downFullName { get; set; }
         string saveFullName { get; set; }
 
-        public Form1()
+        public UpdateForm()
         {
             InitializeComponent();
         }
@@ -29,7 +29,7 @@ namespace DorbeRa
         /// <summary>
         /// 폼 로드
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void UpdateForm_Load(object sender, EventArgs e)
         {
             cLog = new AppLog("update");
             Task.Factory.StartNew(() =>
@@ -88,18 +88,18 @@ namespace DorbeRa
                 try
                 {
                     Process[] processlist = Process.GetProcesses();
-                    bool sOver = false;
+                    bool bKilled = false;
                     for (int i = 0; i < processlist.Length; i++)
                     {
                         if(sCheckProcessName.IndexOf(processlist[i].ProcessName) > -1)
                         {
-                            sOver = true;
+                            bKilled = true;
                             processlist[i].Kill();
                         }
                     }
 
                     Delay(1000);
-                    gnCheckChk = sOver;
+                    gnCheckChk = bKilled;
                 }
                 catch (Exception ex)
                 {
@@ -144,8 +144,6 @@ namespace DorbeRa
 
 
             AddLog("Step2. 업데이트 파일 덮어씌우기 시작");
-
-            string[] dirs = Directory.GetFiles(saveFullName);
 
             CopyDirectory(saveFullName, AppDir);
             Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + @"UpdateFile",true);
