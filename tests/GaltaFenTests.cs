@@ -40,7 +40,7 @@ namespace Tests
                 }
                 T Find<T>(string name) where T : Control => (T)viewer.Controls.Find(name, true)[0];
                 void Check(string list, int index, bool on) => Find<CheckedListBox>(list).SetItemChecked(index, on);
-                void Pick(string range, string step) => Raise(Find<RageBoxList>(range).Controls.Cast<Control>().First(l => l.Text == step), "OnClick", EventArgs.Empty);
+                void Pick(string range, string step) => Raise(Find<RangeBoxList>(range).Controls.Cast<Control>().First(l => l.Text == step), "OnClick", EventArgs.Empty);
 
                 Open(EnumSaleType.SaleAPT);
                 Assert.Equal(("APT:ABYG:JGC:OPST:OBYG:JGB", ""), (ps.SearchSaleOption(), ps.SearchSaleTypeOption()));

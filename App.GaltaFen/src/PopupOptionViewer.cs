@@ -17,10 +17,10 @@ namespace App.GaltaFen
         #region Enum
 
         private KryptonGroup kryptonGroup1;
-        private RageBoxList ucManage;
-        private RageBoxList ucMonth;
-        private RageBoxList ucArea;
-        private RageBoxList ucSalePrice;
+        private RangeBoxList ucManage;
+        private RangeBoxList ucMonth;
+        private RangeBoxList ucArea;
+        private RangeBoxList ucSalePrice;
         private Label lblManage;
         private Label lblArea;
         private Label lblMonth;
@@ -447,7 +447,7 @@ namespace App.GaltaFen
 
             // The apartment layout has no maintenance fee row. btnInit_Click checks
             // ucManage.Visible, so that hidden control is not reset.
-            rdRoomOption.RoomOptionSetting(RageDataType.RoomType);
+            rdRoomOption.RoomOptionSetting(RangeDataType.RoomType);
             lblManage.Visible = false;
             ucManage.Visible = false;
             ktxtManageMin.Visible = false;
@@ -482,7 +482,7 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":FASTSELL", Text = "급매" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":RENTHUG", Text = "세안고" });
 
-            rdRoomOption.RoomOptionSetting(RageDataType.RoomType);
+            rdRoomOption.RoomOptionSetting(RangeDataType.RoomType);
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":COMPLETION2UNDER", Text = "신축" });
 
             // The room kind uses the Floor option set; the other layouts use RoomType or Loan.
-            rdRoomOption.RoomOptionSetting(RageDataType.Floor);
+            rdRoomOption.RoomOptionSetting(RangeDataType.Floor);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace App.GaltaFen
             this.chkSaleOption.Items.Add(new ComboData { Key = ":MAINROAD", Text = "큰길가" });
             this.chkSaleOption.Items.Add(new ComboData { Key = ":STATION", Text = "역세권" });
 
-            rdRoomOption.RoomOptionSetting(RageDataType.Loan);
+            rdRoomOption.RoomOptionSetting(RangeDataType.Loan);
         }
 
         #endregion
@@ -694,10 +694,10 @@ namespace App.GaltaFen
             this.label1 = new System.Windows.Forms.Label();
             this.ktxtSalePriceMax = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.ktxtSalePriceMin = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.ucManage = new App.GaltaFen.RageBoxList();
-            this.ucMonth = new App.GaltaFen.RageBoxList();
-            this.ucArea = new App.GaltaFen.RageBoxList();
-            this.ucSalePrice = new App.GaltaFen.RageBoxList();
+            this.ucManage = new App.GaltaFen.RangeBoxList();
+            this.ucMonth = new App.GaltaFen.RangeBoxList();
+            this.ucArea = new App.GaltaFen.RangeBoxList();
+            this.ucSalePrice = new App.GaltaFen.RangeBoxList();
             this.lblManage = new System.Windows.Forms.Label();
             this.lblArea = new System.Windows.Forms.Label();
             this.lblMonth = new System.Windows.Forms.Label();
@@ -899,7 +899,7 @@ namespace App.GaltaFen
             this.ucManage.Margin = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.ucManage.Name = "ucManage";
             this.ucManage.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
-            this.ucManage.rageDataType = App.RalriTec.RageDataType.ManagePrice;
+            this.ucManage.rangeDataType = App.RalriTec.RangeDataType.ManagePrice;
             this.ucManage.RowCount = 1;
             this.ucManage.Size = new System.Drawing.Size(440, 46);
             this.ucManage.sMaxValue = "900000000";
@@ -916,7 +916,7 @@ namespace App.GaltaFen
             this.ucMonth.Margin = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.ucMonth.Name = "ucMonth";
             this.ucMonth.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
-            this.ucMonth.rageDataType = App.RalriTec.RageDataType.MonthPrice;
+            this.ucMonth.rangeDataType = App.RalriTec.RangeDataType.MonthPrice;
             this.ucMonth.RowCount = 2;
             this.ucMonth.Size = new System.Drawing.Size(438, 79);
             this.ucMonth.sMaxValue = "900000000";
@@ -933,7 +933,7 @@ namespace App.GaltaFen
             this.ucArea.Margin = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.ucArea.Name = "ucArea";
             this.ucArea.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
-            this.ucArea.rageDataType = App.RalriTec.RageDataType.AreaNum;
+            this.ucArea.rangeDataType = App.RalriTec.RangeDataType.AreaNum;
             this.ucArea.RowCount = 2;
             this.ucArea.Size = new System.Drawing.Size(438, 79);
             this.ucArea.sMaxValue = "900000000";
@@ -950,7 +950,7 @@ namespace App.GaltaFen
             this.ucSalePrice.Margin = new System.Windows.Forms.Padding(0, 0, 2, 0);
             this.ucSalePrice.Name = "ucSalePrice";
             this.ucSalePrice.Padding = new System.Windows.Forms.Padding(0, 0, 2, 0);
-            this.ucSalePrice.rageDataType = App.RalriTec.RageDataType.SalePrice;
+            this.ucSalePrice.rangeDataType = App.RalriTec.RangeDataType.SalePrice;
             this.ucSalePrice.RowCount = 3;
             this.ucSalePrice.Size = new System.Drawing.Size(440, 111);
             this.ucSalePrice.sMaxValue = "900000000";
@@ -1015,7 +1015,7 @@ namespace App.GaltaFen
             this.rdRoomOption.Location = new System.Drawing.Point(690, 43);
             this.rdRoomOption.Margin = new System.Windows.Forms.Padding(0);
             this.rdRoomOption.Name = "rdRoomOption";
-            this.rdRoomOption.rageDataType = App.RalriTec.RageDataType.RoomType;
+            this.rdRoomOption.rangeDataType = App.RalriTec.RangeDataType.RoomType;
             this.rdRoomOption.Size = new System.Drawing.Size(200, 180);
             this.rdRoomOption.TabIndex = 72;
             this.rdRoomOption.TitleBottom = "------ 욕실수 ------";

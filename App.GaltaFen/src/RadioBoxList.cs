@@ -18,7 +18,7 @@ namespace App.GaltaFen
         #region :: Properties ::
         public string TitleTop { get; set; } = "------ 방    수 -----";
         public string TitleBottom { get; set; } = "------ 욕실수 ------";
-        public RageDataType rageDataType { get; set; } = RageDataType.RoomType;
+        public RangeDataType rangeDataType { get; set; } = RangeDataType.RoomType;
         /// <summary>
         /// Only ever appended to. RoomOptionSetting must run once, because a second call adds every
         /// option again and duplicates the buttons.
@@ -41,12 +41,12 @@ namespace App.GaltaFen
         /// <summary>
         /// 구분에 따라서 화면 초기화
         /// </summary>
-        /// <param name="_rageType"></param>
-        public void RoomOptionSetting(RageDataType _rageType)
+        /// <param name="_rangeType"></param>
+        public void RoomOptionSetting(RangeDataType _rangeType)
         {
-            this.rageDataType = _rageType;
+            this.rangeDataType = _rangeType;
             // Any value other than RoomType gets the floor and loan layout.
-            if (this.rageDataType == RageDataType.RoomType)
+            if (this.rangeDataType == RangeDataType.RoomType)
             {
                 this.SetRoomTypeControl();
             }

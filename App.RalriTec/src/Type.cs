@@ -91,7 +91,7 @@ namespace App.RalriTec
     /// <summary>
     /// Kind of value a range filter applies to; UnBinding, at 0, means no kind is chosen yet.
     /// </summary>
-    public enum RageDataType
+    public enum RangeDataType
     {
         /// <summary>
         /// 선택안됨

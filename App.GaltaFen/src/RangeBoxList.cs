@@ -12,19 +12,19 @@ namespace App.GaltaFen
     public delegate void SelectValueChnage(string _sMinValue, string _sMaxValue);
 
     /// <summary>
-    /// Range picker: a ColCount x RowCount grid of value steps chosen by rageDataType, from sMinValue
+    /// Range picker: a ColCount x RowCount grid of value steps chosen by rangeDataType, from sMinValue
     /// ("최소") to sMaxValue ("최대"). The first click picks the minimum (up to the top), the second the
     /// maximum; each pick raises OnSelectValueChange. Money steps are in 만원, area steps in 평.
     /// </summary>
-    public class RageBoxList : UserControl
+    public class RangeBoxList : UserControl
     {
         #region :: Field ::
-        private static readonly Dictionary<RageDataType, int[]> steps = new Dictionary<RageDataType, int[]>
+        private static readonly Dictionary<RangeDataType, int[]> steps = new Dictionary<RangeDataType, int[]>
         {
-            { RageDataType.SalePrice, new[] { 1000, 2000, 3000, 5000, 7000, 10000, 12000, 15000, 20000, 25000, 30000, 35000, 40000, 45000, 50000, 60000, 70000, 80000, 90000, 100000, 120000, 150000, 200000, 250000, 300000, 400000, 500000, 700000 } },
-            { RageDataType.MonthPrice, new[] { 10, 20, 30, 40, 50, 60, 70, 80, 90, 100, 120, 150, 200, 250, 300, 400, 500, 1000 } },
-            { RageDataType.ManagePrice, new[] { 5, 10, 15, 20, 25, 30, 40, 50 } },
-            { RageDataType.AreaNum, new[] { 5, 10, 15, 20, 25, 30, 35, 40, 45, 50, 60, 70, 80, 90, 100, 120, 150, 200 } },
+            { RangeDataType.SalePrice, new[] { 1000, 2000, 3000, 5000, 7000, 10000, 12000, 15000, 20000, 25000, 30000, 35000, 40000, 45000, 50000, 60000, 70000, 80000, 90000, 100000, 120000, 150000, 200000, 250000, 300000, 400000, 500000, 700000 } },
+            { RangeDataType.MonthPrice, new[] { 10, 20, 30, 40, 50, 60, 70, 80, 90, 100, 120, 150, 200, 250, 300, 400, 500, 1000 } },
+            { RangeDataType.ManagePrice, new[] { 5, 10, 15, 20, 25, 30, 40, 50 } },
+            { RangeDataType.AreaNum, new[] { 5, 10, 15, 20, 25, 30, 35, 40, 45, 50, 60, 70, 80, 90, 100, 120, 150, 200 } },
         };
         private readonly List<Label> lblSteps = new List<Label>();
         private string sChoiceMin;
@@ -35,14 +35,14 @@ namespace App.GaltaFen
         #region :: Properties ::
         public int ColCount { get; set; } = 10;
         public int RowCount { get; set; } = 1;
-        public RageDataType rageDataType { get; set; } = RageDataType.UnBinding;
+        public RangeDataType rangeDataType { get; set; } = RangeDataType.UnBinding;
         public string sMinValue { get; set; } = "0";
         public string sMaxValue { get; set; } = "900000000";
         public event SelectValueChnage OnSelectValueChange;
         #endregion
 
         #region :: Constructors ::
-        public RageBoxList()
+        public RangeBoxList()
         {
             this.InitializeComponent();
         }
@@ -52,10 +52,10 @@ namespace App.GaltaFen
         /// <summary>
         /// The steps are laid out once the designer has set the grid size and the data type.
         /// </summary>
-        private void RageBoxList_Load(object sender, EventArgs e)
+        private void RangeBoxList_Load(object sender, EventArgs e)
         {
             List<string> values = new List<string> { sMinValue };
-            int[] middle = steps.ContainsKey(rageDataType) ? steps[rageDataType] : new int[0];
+            int[] middle = steps.ContainsKey(rangeDataType) ? steps[rangeDataType] : new int[0];
             for (int i = 0; i < middle.Length && i < ColCount * RowCount - 2; i++)
             {
                 values.Add(middle[i].ToString());
@@ -147,7 +147,7 @@ namespace App.GaltaFen
 
         private string SquareMeter(string sValue)
         {
-            if (rageDataType != RageDataType.AreaNum || sValue == sMinValue || sValue == sMaxValue)
+            if (rangeDataType != RangeDataType.AreaNum || sValue == sMinValue || sValue == sMaxValue)
                 return sValue;
             return Math.Round(double.Parse(sValue) * 3.3058, 0).ToString();
         }
@@ -160,7 +160,7 @@ namespace App.GaltaFen
             if (sValue == sMinValue) return "최소";
             if (sValue == sMaxValue) return "최대";
             int iValue = int.Parse(sValue);
-            if (rageDataType == RageDataType.AreaNum) return iValue + "평";
+            if (rangeDataType == RangeDataType.AreaNum) return iValue + "평";
             return (iValue >= 10000 ? iValue / 10000 + "억" : "") + (iValue % 10000 >= 1000 ? iValue % 10000 / 1000 + "천" : "") + (iValue % 1000 > 0 ? iValue % 1000 + "만" : "");
         }
 
@@ -223,15 +223,15 @@ namespace App.GaltaFen
             this.lblInit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblInit.Click += new System.EventHandler(this.LblInit_Click);
             // 
-            // RageBoxList
+            // RangeBoxList
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.lblInit);
             this.Margin = new System.Windows.Forms.Padding(0);
-            this.Name = "RageBoxList";
+            this.Name = "RangeBoxList";
             this.Size = new System.Drawing.Size(440, 46);
-            this.Load += new System.EventHandler(this.RageBoxList_Load);
+            this.Load += new System.EventHandler(this.RangeBoxList_Load);
             this.ResumeLayout(false);
 
         }
