@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Runtime.Remoting.Channels;
 using ComponentFactory.Krypton.Toolkit;
 
 using Application = System.Windows.Forms.Application;
@@ -457,8 +456,7 @@ namespace App.GaltaFen
         /// <returns></returns>
         public Models.Row CellIndexSetting()
         {
-            Models.Row row = new Models.Row(); //새로줄 생성
-            return row;
+            return new Models.Row(); //새로줄 생성
         }
 
         #endregion
