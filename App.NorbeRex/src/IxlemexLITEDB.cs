@@ -45,18 +45,6 @@ namespace App.NorbeRex
 
             }
         }
-        //宣告公用變數
-        public SQLiteCommand ProSqlComm
-        {
-            get
-            {
-                return this.liteComm;
-            }
-            set
-            {
-                this.liteComm = value;
-            }
-        }
         public static IxlemexLITEDB SharonliteDB { get; set; }
         public DBFileEnum sqliteEnum { get; set; } = DBFileEnum.Saleldb;
         public IxlemexLITEDB()

@@ -29,17 +29,6 @@ namespace App.NorbeRex
                 sqlComm.CommandText = value;
             }
         }
-        public SQLiteCommand ProSqlComm
-        {
-            get
-            {
-                return sqlComm;
-            }
-            set
-            {
-                sqlComm = value;
-            }
-        }
         //---宣告存值的變數
         public SQLiteCommand sqlComm { get; set; }
         public SQLiteDataAdapter dsAp { get; set; }
