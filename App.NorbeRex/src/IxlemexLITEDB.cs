@@ -45,7 +45,7 @@ namespace App.NorbeRex
 
             }
         }
-        public static IxlemexLITEDB SharonliteDB { get; set; }
+        public static IxlemexLITEDB SharedLiteDB { get; set; }
         public DBFileEnum sqliteEnum { get; set; } = DBFileEnum.Saleldb;
         public IxlemexLITEDB()
         {
@@ -75,18 +75,18 @@ namespace App.NorbeRex
         /// </summary>
         public static IxlemexLITEDB ixlemexLiteCore(DBFileEnum _sqlenum = DBFileEnum.Saleldb, bool _Tran = false)
         {
-            if (SharonliteDB == null)
+            if (SharedLiteDB == null)
             {
                 // The transaction flag applies only when the shared object is first created. Later
                 // calls keep the original setting.
-                SharonliteDB = new IxlemexLITEDB(_sqlenum, _Tran);
+                SharedLiteDB = new IxlemexLITEDB(_sqlenum, _Tran);
             }
 
-            SharonliteDB.liteConn.Close();
-            SharonliteDB.sqliteEnum = _sqlenum;
-            SharonliteDB.CreateConnector();
+            SharedLiteDB.liteConn.Close();
+            SharedLiteDB.sqliteEnum = _sqlenum;
+            SharedLiteDB.CreateConnector();
 
-            return SharonliteDB;
+            return SharedLiteDB;
         }
         //扣帳SQL用的參數
         public void SetCommandTimeOut(int iTime)
