@@ -367,9 +367,9 @@ namespace App.NorbeRex
         }
         public Object ScalarCommand()
         {//執行結果
-            // Despite the name, this holds the scalar result, which is null both on failure
-            // without a transaction and when there are no rows.
-            Object rowsAffected = null;
+            // The scalar result is null both on failure without a transaction and when there
+            // are no rows.
+            Object scalarResult = null;
 
             try
             {
@@ -389,7 +389,7 @@ namespace App.NorbeRex
                     this.liteComm.Connection.Open();
                 }
 
-                rowsAffected = this.liteComm.ExecuteScalar();
+                scalarResult = this.liteComm.ExecuteScalar();
 
             }
             catch (SQLiteException ex)
@@ -436,7 +436,7 @@ namespace App.NorbeRex
             }
 
             //設定執行結果
-            return (rowsAffected);
+            return (scalarResult);
         }
 
         //回復交易物件

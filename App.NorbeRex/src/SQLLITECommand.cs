@@ -436,7 +436,7 @@ namespace App.NorbeRex
         public object ScalarCommand()
         {
             // This stays null when a failure is only logged, or when the query yields no row.
-            object iResult = null;
+            object scalarResult = null;
             try
             {
                 if (TranUse)
@@ -452,7 +452,7 @@ namespace App.NorbeRex
                     this.sqlComm.Connection.Open();
                 }
                 sqliteLock.EnterWriteLock();
-                iResult = this.sqlComm.ExecuteScalar();
+                scalarResult = this.sqlComm.ExecuteScalar();
                 sqliteLock.ExitWriteLock();
                 if (!TranUse)
                 {
@@ -507,7 +507,7 @@ namespace App.NorbeRex
                     }
                 }
             }
-            return iResult;
+            return scalarResult;
         }
         /// <summary>
         /// insert、update、delete語法執行，Rollback執行紀錄了
