@@ -166,7 +166,7 @@ namespace App.NorbeRex
         {
             //宣告物件
             this.liteDa = new SQLiteDataAdapter(this.liteComm);
-            DataTable dgData = new DataTable();
+            DataTable dtData = new DataTable();
             bool bWasOpen = this.liteComm.Connection.State == ConnectionState.Open;
 
             try
@@ -177,7 +177,7 @@ namespace App.NorbeRex
                     this.liteComm.Connection.Open();
                 }
                 //撈取Command中的Table進DataBaSE
-                this.liteDa.Fill(dgData);
+                this.liteDa.Fill(dtData);
                 //連線關閉
                 if (!bWasOpen)
                 {
@@ -205,13 +205,13 @@ namespace App.NorbeRex
             }
             // A connection that a transactional command holds open is used as it is and left open,
             // so the query sees the pending work and the transaction goes on.
-            return dgData;
+            return dtData;
         }
         //DSCommand 要回傳DataSet。
-        public DataSet DSCommand(List<string> dicQuery)
+        public DataSet DSCommand(List<string> lstQuery)
         {
             //宣告物件
-            DataSet lstDataSet =new DataSet();
+            DataSet dsData =new DataSet();
             // The list argument is not read. The table name comes from ProTableName, and when that
             // is null the adapter's default name applies.
             this.liteDa = new SQLiteDataAdapter(this.liteComm);
@@ -225,7 +225,7 @@ namespace App.NorbeRex
                     this.liteComm.Connection.Open();
                 }
                 //撈取Command中的Table進DataBaSE
-                this.liteDa.Fill(lstDataSet, ProTableName);
+                this.liteDa.Fill(dsData, ProTableName);
                 //連線關閉
                 if (!bWasOpen)
                 {
@@ -249,7 +249,7 @@ namespace App.NorbeRex
                     liteComm.Connection.Close();
                 }
             }
-            return (lstDataSet);
+            return (dsData);
         }
         #endregion
         public Dictionary<string, string> ExecuteDicReader()
