@@ -10,7 +10,7 @@ namespace App.NorbeRex
         protected string m_FileTail = ".log";
         private string data = string.Empty;
         private static AppLog _commonLog;
-        private readonly static object divisionlocker = new object();
+        private readonly static object logLocker = new object();
 
         /// <summary>
         /// The name argument counts only on the first call. Once the shared instance exists, later
@@ -110,7 +110,7 @@ namespace App.NorbeRex
             // Only the append is serialized. The file-name choice above runs outside the lock, and
             // the lock is static, so it covers every instance in this process but not other
             // processes.
-            lock (divisionlocker)
+            lock (logLocker)
             {
                 // Each line is stamped to the millisecond, for example "[2024-01-05 09:03:07:042]
                 // message".
