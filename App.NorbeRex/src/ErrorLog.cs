@@ -407,8 +407,6 @@ namespace App.NorbeRex
             // This is a display-only rendering of the command and is never executed.
             StringBuilder strBuilder = new StringBuilder();
 
-            String PramNumGet = string.Empty;
-
             strBuilder.Append(sqlComm.CommandText);
             for (int i = 0; i < sqlComm.Parameters.Count; i++)
             {
