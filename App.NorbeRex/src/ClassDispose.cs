@@ -19,7 +19,7 @@ namespace App.NorbeRex
         /// </summary>
         public ClassDispose()
         {
-            handle = new IntPtr(0);
+            handle = IntPtr.Zero;
         }
 
         /// <summary>
