@@ -45,19 +45,7 @@ namespace App.NorbeRex
 
             }
         }
-        //宣告公用變數
-        public SQLiteCommand ProSqlComm
-        {
-            get
-            {
-                return this.liteComm;
-            }
-            set
-            {
-                this.liteComm = value;
-            }
-        }
-        public static IxlemexLITEDB SharonliteDB { get; set; }
+        public static IxlemexLITEDB SharedLiteDB { get; set; }
         public DBFileEnum sqliteEnum { get; set; } = DBFileEnum.Saleldb;
         public IxlemexLITEDB()
         {
@@ -87,18 +75,18 @@ namespace App.NorbeRex
         /// </summary>
         public static IxlemexLITEDB ixlemexLiteCore(DBFileEnum _sqlenum = DBFileEnum.Saleldb, bool _Tran = false)
         {
-            if (SharonliteDB == null)
+            if (SharedLiteDB == null)
             {
                 // The transaction flag applies only when the shared object is first created. Later
                 // calls keep the original setting.
-                SharonliteDB = new IxlemexLITEDB(_sqlenum, _Tran);
+                SharedLiteDB = new IxlemexLITEDB(_sqlenum, _Tran);
             }
 
-            SharonliteDB.liteConn.Close();
-            SharonliteDB.sqliteEnum = _sqlenum;
-            SharonliteDB.CreateConnector();
+            SharedLiteDB.liteConn.Close();
+            SharedLiteDB.sqliteEnum = _sqlenum;
+            SharedLiteDB.CreateConnector();
 
-            return SharonliteDB;
+            return SharedLiteDB;
         }
         //扣帳SQL用的參數
         public void SetCommandTimeOut(int iTime)
@@ -178,7 +166,7 @@ namespace App.NorbeRex
         {
             //宣告物件
             this.liteDa = new SQLiteDataAdapter(this.liteComm);
-            DataTable dgData = new DataTable();
+            DataTable dtData = new DataTable();
             bool bWasOpen = this.liteComm.Connection.State == ConnectionState.Open;
 
             try
@@ -189,7 +177,7 @@ namespace App.NorbeRex
                     this.liteComm.Connection.Open();
                 }
                 //撈取Command中的Table進DataBaSE
-                this.liteDa.Fill(dgData);
+                this.liteDa.Fill(dtData);
                 //連線關閉
                 if (!bWasOpen)
                 {
@@ -217,13 +205,13 @@ namespace App.NorbeRex
             }
             // A connection that a transactional command holds open is used as it is and left open,
             // so the query sees the pending work and the transaction goes on.
-            return dgData;
+            return dtData;
         }
         //DSCommand 要回傳DataSet。
-        public DataSet DSCommand(List<string> dicQuery)
+        public DataSet DSCommand(List<string> lstQuery)
         {
             //宣告物件
-            DataSet lstDataSet =new DataSet();
+            DataSet dsData =new DataSet();
             // The list argument is not read. The table name comes from ProTableName, and when that
             // is null the adapter's default name applies.
             this.liteDa = new SQLiteDataAdapter(this.liteComm);
@@ -237,7 +225,7 @@ namespace App.NorbeRex
                     this.liteComm.Connection.Open();
                 }
                 //撈取Command中的Table進DataBaSE
-                this.liteDa.Fill(lstDataSet, ProTableName);
+                this.liteDa.Fill(dsData, ProTableName);
                 //連線關閉
                 if (!bWasOpen)
                 {
@@ -261,7 +249,7 @@ namespace App.NorbeRex
                     liteComm.Connection.Close();
                 }
             }
-            return (lstDataSet);
+            return (dsData);
         }
         #endregion
         public Dictionary<string, string> ExecuteDicReader()
@@ -379,9 +367,9 @@ namespace App.NorbeRex
         }
         public Object ScalarCommand()
         {//執行結果
-            // Despite the name, this holds the scalar result, which is null both on failure
-            // without a transaction and when there are no rows.
-            Object rowsAffected = null;
+            // The scalar result is null both on failure without a transaction and when there
+            // are no rows.
+            Object scalarResult = null;
 
             try
             {
@@ -401,7 +389,7 @@ namespace App.NorbeRex
                     this.liteComm.Connection.Open();
                 }
 
-                rowsAffected = this.liteComm.ExecuteScalar();
+                scalarResult = this.liteComm.ExecuteScalar();
 
             }
             catch (SQLiteException ex)
@@ -448,7 +436,7 @@ namespace App.NorbeRex
             }
 
             //設定執行結果
-            return (rowsAffected);
+            return (scalarResult);
         }
 
         //回復交易物件
