@@ -8,7 +8,7 @@ namespace TorlaRel.Properties
     {
         internal static Bitmap LoginMainImg => new Bitmap(430, 461);
         // The ribbon's large button images (MainForm.Designer.cs) are shown at 32x32, the listing
-        // buttons' images (BaseForm.5.cs) at 16x16.
+        // buttons' images (BaseForm.InitializeComponent.cs) at 16x16.
         internal static Bitmap APT => new Bitmap(32, 32);
         internal static Bitmap VL => new Bitmap(32, 32);
         internal static Bitmap ROOM => new Bitmap(32, 32);
