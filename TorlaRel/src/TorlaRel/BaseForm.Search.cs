@@ -258,7 +258,7 @@ namespace TorlaRel
             cbDongGubun.SelectedIndexChanged += cbDongGubun_SelectedIndexChanged;
         }
 
-        /// <summary>N1: the area's complexes into mainTable.</summary>
+        /// <summary>The area's Naver complexes into mainTable.</summary>
         private int NaverComplexSearch(string areaCd, string realEstateType)
         {
             APTSaleList complexes;
@@ -271,7 +271,7 @@ namespace TorlaRel
             return list.Count;
         }
 
-        /// <summary>K1: the area's complexes into mainTable.</summary>
+        /// <summary>The area's KB complexes into mainTable.</summary>
         private int KBComplexSearch(string areaCd)
         {
             DongComplexList complexes;
@@ -297,7 +297,7 @@ namespace TorlaRel
         }
 
         /// <summary>
-        /// N3 for each complex (cx, name) on SaleAPT, N4 for the area elsewhere (one complex ""):
+        /// The Naver listings of each complex (cx, name) on SaleAPT, of the area elsewhere (one complex ""):
         /// every page, then the stored addresses and bookmarks, then the rows.
         /// </summary>
         private int NaverArticleSearch(string areaCd, IEnumerable<(string cx, string name)> complexes, Dictionary<string, string> query)
@@ -395,7 +395,7 @@ namespace TorlaRel
             return favs;
         }
 
-        /// <summary>K2 for each complex on KBSaleAPT, for the area elsewhere (one complex ""): every page into rows.</summary>
+        /// <summary>The KB listings of each complex on KBSaleAPT, of the area elsewhere (one complex ""): every page into rows.</summary>
         private int KBArticleSearch(string areaCd, IEnumerable<string> complexes, Dictionary<string, string> query)
         {
             // A1 매매, B1 전세, B2 월세 are 1, 2, 3 here; none means all.
@@ -465,7 +465,7 @@ namespace TorlaRel
         }
 
         /// <summary>
-        /// A KB15 row of an AptSalePropertyList or OfficeSalePropertyList (same member names):
+        /// A KB detailTable row of an AptSalePropertyList or OfficeSalePropertyList (same member names):
         /// the price cells follow 매물거래구분 (1 매매, 2 전세, 3 월세).
         /// </summary>
         protected void KBSaleDataRow(dynamic item)

@@ -122,7 +122,6 @@ namespace TorlaRel
                 cbPyung.SelectedIndexChanged += new System.EventHandler(cbPyung_SelectedIndexChanged);
             }
 
-            string strPyungChoice = string.Empty;
             // This maps the display text back to a code, and "전체" maps to "". Text with no
             // matching case comes back unchanged and is then compared as if it were a code.
             string strSaleRank = this.Checkverification2(cbSaleRank.Text);
@@ -208,7 +207,7 @@ namespace TorlaRel
             string strComplexCode = string.Empty;
             string strComplexName = string.Empty;
 
-            // In 네이버 mode exactly one checked complex row is needed, because its number and name
+            // On SaleAPT exactly one checked complex row is needed, because its number and name
             // name the file. In other modes only the area name is used and the complex code stays
             // empty.
             if(this.enumSale == EnumSaleType.SaleAPT)
@@ -548,7 +547,6 @@ namespace TorlaRel
                 // Only the first area code is queried. The async call is blocked on with .Result,
                 // which holds the calling thread until the request finishes.
                 string jsonResult = mngGentCheck.GetSendAsync("/Area/GetDetailAreaAgencyList?AreaCD=" + GlobalData.AreaCode.drArea[0].ToString()).Result;
-                Newtonsoft.Json.Linq.JObject stockjson = Newtonsoft.Json.Linq.JObject.Parse(jsonResult);
                 // "List" is one comma-separated string. An empty or whitespace value leaves
                 // AgentcyList empty.
                 if (Newtonsoft.Json.Linq.JObject.Parse(jsonResult)["List"].ToString().Trim() != string.Empty)
