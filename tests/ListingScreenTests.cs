@@ -314,9 +314,9 @@ namespace Tests
             {
                 foreach (string code in new[] { "MOBL", "OWNER", "NDOC1", "NDOC2", "DOCV2", "TEL", "DOC", "NONE" })
                 {
-                    Assert.Equal(code, s.Form.Checkverification2(s.Form.Checkverification(code)));
+                    Assert.Equal(code, s.Form.CheckverificationCode(s.Form.Checkverification(code)));
                 }
-                Assert.Equal("", s.Form.Checkverification2("전체"));
+                Assert.Equal("", s.Form.CheckverificationCode("전체"));
             }
         }
 

@@ -124,7 +124,7 @@ namespace TorlaRel
 
             // This maps the display text back to a code, and "전체" maps to "". Text with no
             // matching case comes back unchanged and is then compared as if it were a code.
-            string strSaleRank = this.Checkverification2(cbSaleRank.Text);
+            string strSaleRank = this.CheckverificationCode(cbSaleRank.Text);
 
             detailTable.DataClear();
             List<ArticleList> ContentList = articleList;
@@ -145,14 +145,14 @@ namespace TorlaRel
         }
 
         #region 매물 보기
-        public virtual void APTSaleDataRow(ArticleList item, List<string> dicBookList = null)
+        public virtual void APTSaleDataRow(ArticleList item, List<string> bookMarkList = null)
         { }
         public virtual void APTKBSaleDataRow(AptSalePropertyList item)
         { }
         public virtual void OfficeKBSaleDataRow(OfficeSalePropertyList item)
         { }
 
-        public virtual void SaleDataRow(ArticleList item, List<string> dicBookList = null)
+        public virtual void SaleDataRow(ArticleList item, List<string> bookMarkList = null)
         {
             Row JrowInfo = new Row();
             JrowInfo.Cells.AddRange(new Cell[]
@@ -360,7 +360,7 @@ namespace TorlaRel
             }
         }
 
-        public string CheckNull2(object oText)
+        public string CheckNullList(object oText)
         {
             if (oText != null)
             {
@@ -565,7 +565,7 @@ namespace TorlaRel
 
         /// <summary>
         /// This maps verification codes to their display labels. Unknown codes are returned
-        /// unchanged. Checkverification2 must keep the exact inverse text, or the verification-type
+        /// unchanged. CheckverificationCode must keep the exact inverse text, or the verification-type
         /// filter stops matching.
         /// </summary>
         public String Checkverification(string strCode)
@@ -601,7 +601,7 @@ namespace TorlaRel
             return strCode;
         }
 
-        public String Checkverification2(string strCode)
+        public String CheckverificationCode(string strCode)
         {
             switch (strCode)
             {

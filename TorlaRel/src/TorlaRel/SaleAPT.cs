@@ -16,9 +16,9 @@ namespace TorlaRel
 
         // Apartment listings carry the complex and dong in articleName and buildingName, which
         // SaleDataRow already shows.
-        public override void APTSaleDataRow(ArticleList item, List<string> dicBookList = null)
+        public override void APTSaleDataRow(ArticleList item, List<string> bookMarkList = null)
         {
-            this.SaleDataRow(item, dicBookList);
+            this.SaleDataRow(item, bookMarkList);
         }
     }
 }
