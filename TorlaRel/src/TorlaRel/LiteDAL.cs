@@ -46,12 +46,12 @@ namespace TorlaRel
 
         #endregion - 지역설정 -
 
-        public void SetComplexNo(string ComplexNo, string AreaCD, AptComplexData ArticleList)
+        public void SetComplexNo(string ComplexNo, string AreaCD, AptComplexData ComplexData)
         {
 
             using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB())
             {
-                liteDatabase.ProCommandText = "INSERT OR IGNORE INTO tbcomplex (ComplexNo,SaveDay, AreaCD, ComplexData) VALUES ('" + SqlText(ComplexNo) + "', '" + DateTime.Now.ToString("yyyyMMdd") + "', '" + SqlText(AreaCD) + "', '" + SqlText(JsonConvert.SerializeObject(ArticleList.complexDetail)) + "')";
+                liteDatabase.ProCommandText = "INSERT OR IGNORE INTO tbcomplex (ComplexNo,SaveDay, AreaCD, ComplexData) VALUES ('" + SqlText(ComplexNo) + "', '" + DateTime.Now.ToString("yyyyMMdd") + "', '" + SqlText(AreaCD) + "', '" + SqlText(JsonConvert.SerializeObject(ComplexData.complexDetail)) + "')";
                 liteDatabase.ExcuteCommand();
             }
 
@@ -291,7 +291,7 @@ namespace TorlaRel
         /// </summary>
         /// <param name="AreaCD"></param>
         /// <param name="artList"></param>
-        public void SetSaleDetailViewDataSave(EnumSaleType strSaleType, string AreaCD, List<ArticleList> artList, List<ArticleDetailData> artDetail, string ComplexNo)
+        public void SetSaleDetailViewDataSave(EnumSaleType enumSale, string AreaCD, List<ArticleList> artList, List<ArticleDetailData> artDetail, string ComplexNo)
         {
 
             StringBuilder SQL = new StringBuilder();
@@ -343,7 +343,7 @@ namespace TorlaRel
         /// <returns></returns>
         public int SetFavoriArticleManager(string saleType, string articleNo, string articleData, ArticleDetailData artiDetailData, FavoriType favoriType)
         {
-            int iTmp = 0;
+            int iResult = 0;
 
             StringBuilder SQL = new StringBuilder();
             SQL.Append("UPDATE tbarticleMain SET SaleGubun='" + SqlText(saleType) + "', ArticleData='" + SqlText(articleData) + "', ArticleDetailData='" + SqlText(JsonConvert.SerializeObject(artiDetailData)) + "' WHERE ArticleNo='" + SqlText(articleNo) + "';");
@@ -360,10 +360,10 @@ namespace TorlaRel
             using (IxlemexLITEDB liteDataBase = new IxlemexLITEDB())
             {
                 liteDataBase.ProCommandText = SQL.ToString();
-                iTmp = liteDataBase.ExcuteCommand();
+                iResult = liteDataBase.ExcuteCommand();
             }
 
-            return iTmp;
+            return iResult;
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace TorlaRel
         /// <returns></returns>
         public int SetFavoriArticleDel(List<string> artList)
         {
-            int iTmp = 0;
+            int iResult = 0;
 
             using (IxlemexLITEDB liteDatabase = new IxlemexLITEDB())
             {
@@ -385,10 +385,10 @@ namespace TorlaRel
                 {
                     liteDatabase.ProCommandText = " DELETE FROM tbFavoritor WHERE ArticleNo IN (" + SqlInList(artList) + ");";
                 }
-                iTmp = liteDatabase.ExcuteCommand();
+                iResult = liteDatabase.ExcuteCommand();
             }
 
-            return iTmp;
+            return iResult;
 
         }
 
@@ -512,11 +512,11 @@ namespace TorlaRel
                                                                  "\t\t\t\t\t\t\t\t\t\t\tAND tailname = '" + SqlText(realtorName) + "'\r\n" +
                                                                  "\t\t\t\t\t\t\t\t\t\t\tAND etcdesc = '" + SqlText(articleFeatureDesc) + "'; ";
 
-                var query = DBQuery.ScalarCommand();
+                var ho = DBQuery.ScalarCommand();
 
-                if (query != null)
+                if (ho != null)
                 {
-                    result = query.ToString().Replace("호", string.Empty) + " 호";
+                    result = ho.ToString().Replace("호", string.Empty) + " 호";
                 }
             }
 
@@ -524,13 +524,13 @@ namespace TorlaRel
         }
 
 
-        public string GetArticleNoDetailInfoSearch(string ArticleList)
+        public string GetArticleNoDetailInfoSearch(string articleNos)
         {
             string detail = string.Empty;
 
             using (IxlemexLITEDB DBLite = new IxlemexLITEDB())
             {
-                DBLite.ProCommandText = "SELECT detailAddr FROM tbArticledetailAdr WHERE articleNo IN (" + SqlInList((ArticleList ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim().Trim('\''))) + ") LIMIT 1 ; ";
+                DBLite.ProCommandText = "SELECT detailAddr FROM tbArticledetailAdr WHERE articleNo IN (" + SqlInList((articleNos ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim().Trim('\''))) + ") LIMIT 1 ; ";
 
                 var data = DBLite.ScalarCommand();
 
@@ -637,16 +637,16 @@ namespace TorlaRel
         /// <returns></returns>
         public int SetExcelConfigData(string sQuery, Dictionary<string, string> dicParam = null)
         {
-            int iTmp = 0;
+            int iResult = 0;
 
             using (IxlemexLITEDB liteData = new IxlemexLITEDB(DBFileEnum.Usdsetdb))
             {
                 liteData.ProCommandText = sQuery;
                 if (dicParam != null) liteData.AddParam(dicParam);
-                iTmp = liteData.ExcuteCommand();
+                iResult = liteData.ExcuteCommand();
             }
 
-            return iTmp;
+            return iResult;
         }
 
         #endregion - 엑셀 출력 -
