@@ -215,7 +215,7 @@ namespace TorlaRel
                 for (int h = 0; h < articleList.Count; h++)
                 {
                     //ver1.0.3.8 HyperLink
-                    Hyperlink HyperlinkObjName = wSheet.Hyperlinks.Add(wSheet.Range["A" + (h + 3).ToString()], @"http://" + webSiteUrl + "/Excel.html?" + articleList[h].articleNo, Type.Missing, Type.Missing, Type.Missing);
+                    wSheet.Hyperlinks.Add(wSheet.Range["A" + (h + 3).ToString()], @"http://" + webSiteUrl + "/Excel.html?" + articleList[h].articleNo, Type.Missing, Type.Missing, Type.Missing);
                 }
 
                 #endregion
@@ -338,12 +338,10 @@ namespace TorlaRel
                 wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].Value = objLists;
                 wSheet.Range[wSheet.Cells[3, 1], wSheet.Cells[articleList.Count + 2, tbExcelConfig.Rows.Count]].RowHeight = 30;
 
-                Hyperlink HyperlinkObjName;
-
                 for (int h = 0; h < articleList.Count; h++)
                 {
                     //ver1.0.4.3.3 HyperLink
-                    HyperlinkObjName = wSheet.Hyperlinks.Add(wSheet.Range["B" + (h + 3).ToString()], @"http://" + webSiteUrl + "/Excel.html?" + articleList[h].articleNo, Type.Missing, Type.Missing, Type.Missing);
+                    wSheet.Hyperlinks.Add(wSheet.Range["B" + (h + 3).ToString()], @"http://" + webSiteUrl + "/Excel.html?" + articleList[h].articleNo, Type.Missing, Type.Missing, Type.Missing);
                 }
 
                 #endregion
@@ -458,10 +456,10 @@ namespace TorlaRel
                         }
                         break;
                     case "dealpricemax":
-                        objCell = excelData.articleAddition.sameAddrMaxPrc; ;
+                        objCell = excelData.articleAddition.sameAddrMaxPrc;
                         break;
                     case "dealpricemin":
-                        objCell = excelData.articleAddition.sameAddrMinPrc; ;
+                        objCell = excelData.articleAddition.sameAddrMinPrc;
                         break;
                     case "highfloor":
                         if (complexData != null)
@@ -640,7 +638,7 @@ namespace TorlaRel
                 for (int h = 0; h < articleList.Count; h++)
                 {
                     //ver1.0.3.8 HyperLink
-                    Hyperlink HyperlinkObjName = wSheet.Hyperlinks.Add(wSheet.Range["A" + (h + 3).ToString()], @"http://" + webSiteUrl + "/Excel.html?" + articleList[h].articleNo, Type.Missing, Type.Missing, Type.Missing);
+                    wSheet.Hyperlinks.Add(wSheet.Range["A" + (h + 3).ToString()], @"http://" + webSiteUrl + "/Excel.html?" + articleList[h].articleNo, Type.Missing, Type.Missing, Type.Missing);
                 }
 
                 #endregion
