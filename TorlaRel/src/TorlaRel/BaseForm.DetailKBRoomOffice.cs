@@ -136,8 +136,7 @@ namespace TorlaRel
                     // list was not empty.
                     if (string.IsNullOrEmpty(address))
                     {
-                        var list = JsonConvert.DeserializeObject<AptSalePropertyList>(jsonData);
-                        address = list.건물호명;
+                        address = JsonConvert.DeserializeObject<AptSalePropertyList>(jsonData).건물호명;
                     }
                 }
 
