@@ -122,10 +122,9 @@ namespace TorlaRel
                 cbPyung.SelectedIndexChanged += new System.EventHandler(cbPyung_SelectedIndexChanged);
             }
 
-            string strPyungChoice = string.Empty;
             // This maps the display text back to a code, and "전체" maps to "". Text with no
             // matching case comes back unchanged and is then compared as if it were a code.
-            string strSaleRank = this.Checkverification2(cbSaleRank.Text);
+            string strSaleRank = this.CheckverificationCode(cbSaleRank.Text);
 
             detailTable.DataClear();
             List<ArticleList> ContentList = articleList;
@@ -146,14 +145,14 @@ namespace TorlaRel
         }
 
         #region 매물 보기
-        public virtual void APTSaleDataRow(ArticleList item, List<string> dicBookList = null)
+        public virtual void APTSaleDataRow(ArticleList item, List<string> bookMarkList = null)
         { }
         public virtual void APTKBSaleDataRow(AptSalePropertyList item)
         { }
         public virtual void OfficeKBSaleDataRow(OfficeSalePropertyList item)
         { }
 
-        public virtual void SaleDataRow(ArticleList item, List<string> dicBookList = null)
+        public virtual void SaleDataRow(ArticleList item, List<string> bookMarkList = null)
         {
             Row JrowInfo = new Row();
             JrowInfo.Cells.AddRange(new Cell[]
@@ -208,7 +207,7 @@ namespace TorlaRel
             string strComplexCode = string.Empty;
             string strComplexName = string.Empty;
 
-            // In 네이버 mode exactly one checked complex row is needed, because its number and name
+            // On SaleAPT exactly one checked complex row is needed, because its number and name
             // name the file. In other modes only the area name is used and the complex code stays
             // empty.
             if(this.enumSale == EnumSaleType.SaleAPT)
@@ -361,7 +360,7 @@ namespace TorlaRel
             }
         }
 
-        public string CheckNull2(object oText)
+        public string CheckNullList(object oText)
         {
             if (oText != null)
             {
@@ -548,7 +547,6 @@ namespace TorlaRel
                 // Only the first area code is queried. The async call is blocked on with .Result,
                 // which holds the calling thread until the request finishes.
                 string jsonResult = mngGentCheck.GetSendAsync("/Area/GetDetailAreaAgencyList?AreaCD=" + GlobalData.AreaCode.drArea[0].ToString()).Result;
-                Newtonsoft.Json.Linq.JObject stockjson = Newtonsoft.Json.Linq.JObject.Parse(jsonResult);
                 // "List" is one comma-separated string. An empty or whitespace value leaves
                 // AgentcyList empty.
                 if (Newtonsoft.Json.Linq.JObject.Parse(jsonResult)["List"].ToString().Trim() != string.Empty)
@@ -567,7 +565,7 @@ namespace TorlaRel
 
         /// <summary>
         /// This maps verification codes to their display labels. Unknown codes are returned
-        /// unchanged. Checkverification2 must keep the exact inverse text, or the verification-type
+        /// unchanged. CheckverificationCode must keep the exact inverse text, or the verification-type
         /// filter stops matching.
         /// </summary>
         public String Checkverification(string strCode)
@@ -603,7 +601,7 @@ namespace TorlaRel
             return strCode;
         }
 
-        public String Checkverification2(string strCode)
+        public String CheckverificationCode(string strCode)
         {
             switch (strCode)
             {
