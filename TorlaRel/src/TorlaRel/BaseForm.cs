@@ -543,7 +543,7 @@ namespace TorlaRel
         {
             AgentcyList.Clear();
 
-            using (WebManager mngGentCheck = WebManager.SoltaVioInit())
+            using (WebManager mngGentCheck = WebManager.ILbulInit())
             {
                 // Only the first area code is queried. The async call is blocked on with .Result,
                 // which holds the calling thread until the request finishes.

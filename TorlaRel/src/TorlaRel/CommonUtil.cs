@@ -93,7 +93,7 @@ namespace TorlaRel
         /// </summary>
         public static bool CheckLoginUser(Form formMsg)
         {
-            using (WebManager soltavio = WebManager.SoltaVioInit())
+            using (WebManager soltavio = WebManager.ILbulInit())
             {
                 var dicRst = soltavio.GetSendAsync<Dictionary<string, string>>(
                                                 "/Ixlemex/GetAppLastVersionCheck",
