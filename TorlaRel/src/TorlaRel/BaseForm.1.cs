@@ -275,7 +275,7 @@ namespace TorlaRel
         private int KBComplexSearch(string areaCd)
         {
             DongComplexList complexes;
-            using (WebManager wmBiz = WebManager.Init2("https://api.kbland.kr"))
+            using (WebManager wmBiz = WebManager.KBTokenInit("https://api.kbland.kr"))
             {
                 complexes = wmBiz.GetSendAsync<DongComplexList>("/land-complex/complexList", new Dictionary<string, string> { { "법정동코드", areaCd } }).Result;
             }
@@ -402,7 +402,7 @@ namespace TorlaRel
             string trades = string.Join(",", query["tradeType"].Split(':').Select(t => t == "A1" ? "1" : t == "B1" ? "2" : t == "B2" ? "3" : "").Where(t => t != ""));
             int count = 0;
 
-            using (WebManager wmBiz = WebManager.Init2("https://api.kbland.kr"))
+            using (WebManager wmBiz = WebManager.KBTokenInit("https://api.kbland.kr"))
             using (LiteDAL db = new LiteDAL())
             {
                 foreach (string cx in complexes)

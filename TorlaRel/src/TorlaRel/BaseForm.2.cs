@@ -140,7 +140,7 @@ namespace TorlaRel
             param.Add("클러스터식별자", Cluster);
 
             ComplexDataSaleList models = null;
-            using (WebManager wmBiz = WebManager.Init2("https://api.kbland.kr"))
+            using (WebManager wmBiz = WebManager.KBTokenInit("https://api.kbland.kr"))
             {
                 wmBiz.BodyData(param);
                 models = wmBiz.PostSendAsync<ComplexDataSaleList>("/land-property/propList/filter/sub").Result;

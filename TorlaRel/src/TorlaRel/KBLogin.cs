@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace TorlaRel
 {
     /// <summary>
-    /// KB부동산 로그인: 받은 토큰은 GlobalData.KB_Token 에 두고(WebManager.Init2 가 보냄),
+    /// KB부동산 로그인: 받은 토큰은 GlobalData.KB_Token 에 두고(WebManager.KBTokenInit 가 보냄),
     /// 저장을 고르면 KB 아이디/비밀번호를 usdkbdata 에 둔다. 건너뛰어도 된다.
     /// </summary>
     public partial class KBLogin : KryptonForm
