@@ -474,7 +474,7 @@ namespace TorlaRel
         {
             if (!statusTimer.Enabled && tsResultMsg.Text != string.Empty)
             {
-                BaseForm form = ((KryptonPage)kryptonDockableWorkspace.ActiveCell.SelectedPage).Controls[0] as BaseForm;
+                BaseForm form = kryptonDockableWorkspace.ActiveCell.SelectedPage.Controls[0] as BaseForm;
                 if (form != null) form.LoadingPanel(true);
             }
         }
@@ -482,7 +482,7 @@ namespace TorlaRel
         {
             if (statusTimer.Enabled && tsResultMsg.Text != string.Empty)
             {
-                BaseForm form = ((KryptonPage)kryptonDockableWorkspace.ActiveCell.SelectedPage).Controls[0] as BaseForm;
+                BaseForm form = kryptonDockableWorkspace.ActiveCell.SelectedPage.Controls[0] as BaseForm;
                 if (form != null) form.LoadingPanel(true);
             }
         }
@@ -652,8 +652,6 @@ namespace TorlaRel
 
         private void kryptonDockingManager_PageAutoHiddenRequest(object sender, CancelUniqueNameEventArgs e)
         {
-            string tag = string.Empty;
-
             Task.Factory.StartNew(() =>
             {
                 CommonUtil.Delay(500);
