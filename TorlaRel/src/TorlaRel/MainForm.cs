@@ -152,7 +152,7 @@ namespace TorlaRel
                 this.kryptonDockingManager.HideAllPages();
             }
 
-            kryptonDockingManager.AddToWorkspace("Workspace", new KryptonPage[] { MainFormSetting(new MainDockPage(), "MainPage") });
+            kryptonDockingManager.AddToWorkspace("Workspace", new KryptonPage[] { FormPageSetting(new MainDockPage(), "MainPage") });
 
             FavoriTopMenuSetting();
 
@@ -219,7 +219,7 @@ namespace TorlaRel
             }));
         }
 
-        private KryptonPage MainFormSetting(System.Windows.Forms.Form form, string sTag)
+        private KryptonPage FormPageSetting(System.Windows.Forms.Form form, string sTag)
         {
             KryptonPage pageMain = new KryptonPage();
             pageMain.Text = form.Text;
@@ -254,59 +254,59 @@ namespace TorlaRel
 
             if (btn.Tag.ToString().IndexOf("APT.Main") == 0)
             {
-                page = MainFormSetting(new SaleAPT(), btn.Tag.ToString());
+                page = FormPageSetting(new SaleAPT(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("VL.Main") == 0)
             {
-                page = MainFormSetting(new SaleVL(), btn.Tag.ToString());
+                page = FormPageSetting(new SaleVL(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("ROOM.Main") == 0)
             {
-                page = MainFormSetting(new SaleRoom(), btn.Tag.ToString());
+                page = FormPageSetting(new SaleRoom(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("Land.Main") == 0)
             {
-                page = MainFormSetting(new SaleOffice(), btn.Tag.ToString());
+                page = FormPageSetting(new SaleOffice(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("Favori.Main") == 0)
             {
-                page = MainFormSetting(new FavoriForm(), btn.Tag.ToString());
+                page = FormPageSetting(new FavoriForm(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("MySale.Main") == 0)
             {
-                page = MainFormSetting(new MySales(), btn.Tag.ToString());
+                page = FormPageSetting(new MySales(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("Excel.Main") == 0)
             {
-                page = MainFormSetting(new ExcelConfig(), btn.Tag.ToString());
+                page = FormPageSetting(new ExcelConfig(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("DocPDF.Main") == 0)
             {
-                page = MainFormSetting(new DocPrintList(), btn.Tag.ToString());
+                page = FormPageSetting(new DocPrintList(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("Place.Main") == 0)
             {
-                page = MainFormSetting(new PlaceStore(), btn.Tag.ToString());
+                page = FormPageSetting(new PlaceStore(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("Map.Main") == 0)
             {
-                page = MainFormSetting(new PlaceMap(), btn.Tag.ToString());
+                page = FormPageSetting(new PlaceMap(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("KBAPT.Main") == 0)
             {
-                page = MainFormSetting(new KBSaleAPT(), btn.Tag.ToString());
+                page = FormPageSetting(new KBSaleAPT(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("KBVL.Main") == 0)
             {
-                page = MainFormSetting(new KBSaleVL(), btn.Tag.ToString());
+                page = FormPageSetting(new KBSaleVL(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("KBROOM.Main") == 0)
             {
-                page = MainFormSetting(new KBSaleRoom(), btn.Tag.ToString());
+                page = FormPageSetting(new KBSaleRoom(), btn.Tag.ToString());
             }
             else if (btn.Tag.ToString().IndexOf("KBLand.Main") == 0)
             {
-                page = MainFormSetting(new KBSaleOffice(), btn.Tag.ToString());
+                page = FormPageSetting(new KBSaleOffice(), btn.Tag.ToString());
             }
 
             page.Parent = this;
@@ -335,7 +335,7 @@ namespace TorlaRel
             if (strTag.IndexOf("Place.Main") == 0)
             {
                 PlaceStore fmPlace = new PlaceStore();
-                page = MainFormSetting(fmPlace, strTag);
+                page = FormPageSetting(fmPlace, strTag);
                 page.Parent = this;
                 page.Tag = strTag;
                 Cell.Pages.Add(page);
@@ -347,7 +347,7 @@ namespace TorlaRel
             else if (strTag.IndexOf("DocPDF.Main") == 0)
             {
                 DocPrintList fmDocPdf = new DocPrintList();
-                page = MainFormSetting(fmDocPdf, strTag);
+                page = FormPageSetting(fmDocPdf, strTag);
                 page.Parent = this;
                 page.Tag = strTag;
                 Cell.Pages.Add(page);
@@ -372,7 +372,7 @@ namespace TorlaRel
 
             KryptonWorkspaceCell Cell = kryptonDockableWorkspace.ActiveCell;
             KryptonPage NewPage = null;
-            NewPage = MainFormSetting(new CoupangPage(url), "Coupang");
+            NewPage = FormPageSetting(new CoupangPage(url), "Coupang");
             NewPage.Parent = this;
             NewPage.Tag = "Coupang";
             Cell.Pages.Add(NewPage);
@@ -721,7 +721,7 @@ namespace TorlaRel
 
             KryptonWorkspaceCell Cell = kryptonDockableWorkspace.ActiveCell;
 
-            KryptonPage NewPage = MainFormSetting(new CoupangPage(btn.Tag.ToString()), btn.Tag.ToString());
+            KryptonPage NewPage = FormPageSetting(new CoupangPage(btn.Tag.ToString()), btn.Tag.ToString());
             NewPage.Parent = this;
             NewPage.Tag = btn.Tag.ToString();
             Cell.Pages.Add(NewPage);
@@ -742,7 +742,7 @@ namespace TorlaRel
 
             KryptonWorkspaceCell Cell = kryptonDockableWorkspace.ActiveCell;
 
-            KryptonPage NewPage = MainFormSetting(new CoupangPage(strPath), "PDF Viewer");
+            KryptonPage NewPage = FormPageSetting(new CoupangPage(strPath), "PDF Viewer");
             NewPage.Parent = this;
             NewPage.Tag = strPath;
             Cell.Pages.Add(NewPage);
