@@ -122,7 +122,7 @@ namespace TorlaRel
         /// </summary>
         public static bool OverSearchTaskWork()
         {
-            // 매물검색모듈이 that form이면 search수행이 불가능
+            // 맨 위의 폼이 DongViewer 이면 검색수행이 불가능
             if (Application.OpenForms[Application.OpenForms.Count - 1].Name == "DongViewer")
                 return false;
 
