@@ -75,22 +75,19 @@ namespace App.GaltaFen
 
         private static string InlineHeadings(string html, BlogTheme theme)
         {
-            // 테마별 톤
-            var t = theme;
-
             // 공통 기본
             string h1Style = "margin:22px 0 14px 0;font-size:28px;font-weight:800;color:#111827;line-height:1.35;";
             string h2Style = "margin:18px 0 12px 0;font-size:24px;font-weight:800;color:#1f2937;line-height:1.35;";
             string h3Style = "margin:16px 0 10px 0;font-size:20px;font-weight:700;color:#374151;line-height:1.35;";
 
             // 테마 덧칠
-            if (t == BlogTheme.Serif)
+            if (theme == BlogTheme.Serif)
             {
                 h1Style += "font-family:Georgia,'Times New Roman',serif;";
                 h2Style += "font-family:Georgia,'Times New Roman',serif;";
                 h3Style += "font-family:Georgia,'Times New Roman',serif;";
             }
-            else if (t == BlogTheme.Accent)
+            else if (theme == BlogTheme.Accent)
             {
                 // The theme colours swap the base hex strings. If a base colour above changes,
                 // these Replace calls no longer match.
@@ -98,7 +95,7 @@ namespace App.GaltaFen
                 h2Style = h2Style.Replace("#1f2937", "#0284c7");
                 h3Style = h3Style.Replace("#374151", "#0ea5e9");
             }
-            else if (t == BlogTheme.Pastel)
+            else if (theme == BlogTheme.Pastel)
             {
                 h1Style = h1Style.Replace("#111827", "#be185d");
                 h2Style = h2Style.Replace("#1f2937", "#db2777");
@@ -120,12 +117,11 @@ namespace App.GaltaFen
 
         private static string InlineBlockquotes(string html, BlogTheme theme)
         {
-            var t = theme;
             string box = "margin:14px 0;padding:12px 14px;border-left:4px solid #94a3b8;background:#f8fafc;border-radius:8px;color:#334155;line-height:1.75;";
             // Each theme replaces the whole style string, so a theme's box shares no settings with
             // the default.
-            if (t == BlogTheme.Accent) box = "margin:14px 0;padding:12px 14px;border-left:4px solid #38bdf8;background:#f0f9ff;border-radius:8px;color:#1f2937;line-height:1.75;";
-            if (t == BlogTheme.Pastel) box = "margin:14px 0;padding:12px 14px;border-left:4px solid #f472b6;background:#fdf2f8;border-radius:8px;color:#9f1239;line-height:1.75;";
+            if (theme == BlogTheme.Accent) box = "margin:14px 0;padding:12px 14px;border-left:4px solid #38bdf8;background:#f0f9ff;border-radius:8px;color:#1f2937;line-height:1.75;";
+            if (theme == BlogTheme.Pastel) box = "margin:14px 0;padding:12px 14px;border-left:4px solid #f472b6;background:#fdf2f8;border-radius:8px;color:#9f1239;line-height:1.75;";
 
             // The data-bq marker lets later steps find converted quotes, since the output is a
             // plain div. Innermost quotes go first, so a nested quote closes at its own tag.
@@ -163,13 +159,13 @@ namespace App.GaltaFen
 
             // pre>code 또는 pre/code를 모두 커버
             html = Regex.Replace(html, @"<pre\b[^>]*>\s*<code\b[^>]*>([\s\S]*?)</code>\s*</pre>", m =>
-                $"<div data-pre='1' style=\"{preStyle}\">{EscapePreContent(m.Groups[1].Value)}</div>",
+                $"<div data-pre='1' style=\"{preStyle}\">{m.Groups[1].Value}</div>",
                 RegexOptions.IgnoreCase);
 
             // This second pass handles pre blocks without an inner code tag. Blocks already turned
             // into divs no longer match.
             html = Regex.Replace(html, @"<pre\b[^>]*>([\s\S]*?)</pre>", m =>
-                $"<div data-pre='1' style=\"{preStyle}\">{EscapePreContent(m.Groups[1].Value)}</div>",
+                $"<div data-pre='1' style=\"{preStyle}\">{m.Groups[1].Value}</div>",
                 RegexOptions.IgnoreCase);
 
             return html;
@@ -191,21 +187,20 @@ namespace App.GaltaFen
 
         private static string InlineStrongEmphasis(string html, BlogTheme theme)
         {
-            var t = theme;
             string strongStyle = "font-weight:800;color:#0f172a;";
             string emStyle = "font-style:italic;color:#334155;";
 
-            if (t == BlogTheme.Serif)
+            if (theme == BlogTheme.Serif)
             {
                 strongStyle += "font-family:Georgia,'Times New Roman',serif;";
                 emStyle += "font-family:Georgia,'Times New Roman',serif;";
             }
-            else if (t == BlogTheme.Accent)
+            else if (theme == BlogTheme.Accent)
             {
                 strongStyle = "font-weight:800;color:#0369a1;";
                 emStyle = "font-style:italic;color:#0ea5e9;";
             }
-            else if (t == BlogTheme.Pastel)
+            else if (theme == BlogTheme.Pastel)
             {
                 strongStyle = "font-weight:800;color:#9d174d;";
                 emStyle = "font-style:italic;color:#db2777;";
@@ -247,7 +242,5 @@ namespace App.GaltaFen
             html = Regex.Replace(html, @"<style\b[^>]*>[\s\S]*?</style>", "", RegexOptions.IgnoreCase);
             return html;
         }
-
-        private static string EscapePreContent(string s) => s;
     }
 }
