@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 namespace App.GaltaFen
 {
     /// <summary>
-    /// FastReplacePreview()가 만든 미리보기용 HTML을
+    /// BlogPreviewTemplate.Build()가 만든 미리보기용 HTML을
     /// 네이버 복사용 풀-인라인 fragment로 변환합니다.
     /// - 테마/하이라이트/부족한 태그의 인라인 스타일을 한 번에 보정
     /// - 비네이버 에디터에도 최대한 안전하게 동작하도록 단순 인라인
@@ -63,7 +63,7 @@ namespace App.GaltaFen
 
         private static string StripThemeWrappers(string html)
         {
-            // FastReplacePreview에서 data-preview-root 또는 theme-* 클래스로 감쌀 수 있으니 벗겨냄.
+            // BlogPreviewTemplate.Build에서 data-preview-root 또는 theme-* 클래스로 감쌀 수 있으니 벗겨냄.
             var m = Regex.Match(html, @"<div[^>]+data-preview-root[^>]*>([\s\S]*?)</div>", RegexOptions.IgnoreCase);
             if (m.Success) return m.Groups[1].Value;
 
