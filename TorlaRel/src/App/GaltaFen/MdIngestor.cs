@@ -29,10 +29,10 @@ namespace App.GaltaFen
             var title = ExtractFirstH1(mdToHtml) ?? "제목";
             // The title is taken from the unstyled HTML, and HtmlFullFragment is styled separately
             // from mdToHtml, so inline styling never changes the extracted title text.
-            var extraMdToHtml = RemoveFirstH1(mdToHtml);
+            var bodyHtml = RemoveFirstH1(mdToHtml);
 
             // 3) 본문은 '네이버 인라인 스타일' 적용
-            var styledHtml = InlineStyler.InlineForNaver(extraMdToHtml, theme);
+            var styledHtml = InlineStyler.InlineForNaver(bodyHtml, theme);
 
             // 4) HTML 본문을 <img ...>를 기준으로 텍스트 세그먼트 + 이미지 URL 리스트로 분할
             var (segments, urls) = SplitByImgTags(styledHtml);
