@@ -130,15 +130,15 @@ namespace App.GaltaFen
                     if (chkBanner.Checked && !string.IsNullOrWhiteSpace(txtBanner.Text))
                     {
                         // The banner is drawn on a new bitmap, so output is no longer needed once
-                        // banked exists.
-                        using (var banked = ApplyCornerBanner(output, txtBanner.Text.Trim()))
+                        // withBanner exists.
+                        using (var withBanner = ApplyCornerBanner(output, txtBanner.Text.Trim()))
                         {
                             // Only a resized bitmap is disposed here. When output is working, the
                             // using block disposes it.
                             if (!ReferenceEquals(output, working)) output.Dispose();
-                            CopyBitmapAsPngToClipboard(banked);
+                            CopyBitmapAsPngToClipboard(withBanner);
                             pic.Image?.Dispose();
-                            pic.Image = new Bitmap(banked); // 미리보기 갱신
+                            pic.Image = new Bitmap(withBanner); // 미리보기 갱신
                         }
                     }
                     else
