@@ -214,7 +214,7 @@ namespace App.GaltaFen
             // block into the body.
             await Task.Delay(150);
             await SetClipboardTextSafeAsync(material.Title ?? "제목");
-            SendCtrlVOnceStrong();                       // 제목은 한 번만 붙여넣기
+            SendCtrlVOnce();                       // 제목은 한 번만 붙여넣기
             await Task.Delay(400);
             System.Windows.Forms.SendKeys.SendWait("{DOWN}");           // 다운 키 눌려서 본문으로 이동
             await Task.Delay(300);
@@ -239,7 +239,7 @@ namespace App.GaltaFen
                             // 1) 인용문은 '순수 텍스트'만 넣고 → 서식 버튼으로 '인용' 부여
                             string plain = StripHtmlToPlain(step.Html);
                             await SetClipboardTextSafeAsync(plain);
-                            SendCtrlVOnceStrong();
+                            SendCtrlVOnce();
                             await Task.Delay(120);
                             await ApplyTextFormatAsync("quotation"); // Core: quotation (기본)
                         }
@@ -801,7 +801,7 @@ namespace App.GaltaFen
                 await FocusNaverEditorAsync();
 
                 await Task.Delay(70);
-                SendCtrlVOnceStrong();
+                SendCtrlVOnce();
                 await Task.Delay(150);
             }
             finally { _pasteGate.Release(); }
@@ -844,7 +844,7 @@ namespace App.GaltaFen
                 await Task.Delay(40);
 
                 // ★ 단 한 번만 Ctrl+V (이중 주입 X)
-                SendCtrlVOnceStrong();
+                SendCtrlVOnce();
 
                 // 이미지 개수 증가 대기
                 var sw = System.Diagnostics.Stopwatch.StartNew();
@@ -915,7 +915,7 @@ namespace App.GaltaFen
         }
 
         // Ctrl+V 한 번 전송
-        private static void SendCtrlVOnceStrong()
+        private static void SendCtrlVOnce()
         {
             // SendWait blocks until the keystroke has been processed. It goes to the foreground
             // window, so callers activate the form and focus the WebView first.
