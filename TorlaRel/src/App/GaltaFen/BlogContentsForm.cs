@@ -839,7 +839,7 @@ namespace App.GaltaFen
                 int before = await GetEditorImageCountAsync();
 
                 // 이미지 전용 클립보드 (PNG + Bitmap)
-                SetClipboardPngOnly(tmp);
+                SetClipboardImageFromFile(tmp);
 
                 await Task.Delay(40);
 
@@ -877,7 +877,7 @@ namespace App.GaltaFen
         /// either one. copy: true puts the data on the clipboard at once, before the bitmap is
         /// disposed when the using block ends.
         /// </summary>
-        private void SetClipboardPngOnly(string path)
+        private void SetClipboardImageFromFile(string path)
         {
             using (var bmp = (Bitmap)Image.FromFile(path))
             {
