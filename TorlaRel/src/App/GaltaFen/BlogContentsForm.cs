@@ -120,14 +120,14 @@ namespace App.GaltaFen
         }
         private async void btnNaverWrite_Click(object sender, EventArgs e)
         {
-            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, tryInsertPlace: TryExtractPlaceQueryFromMarkdown(mdStr));
+            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, placeQuery: TryExtractPlaceQueryFromMarkdown(mdStr));
         }
         private async void btnExportHtml_Click(object sender, EventArgs e) { await ExportHtmlToClipboardAsync(); }
         private void btnImageHelper_Click(object sender, EventArgs e) { ShowImageClipboard(); }
 
         private async void btnAutoCompose_Click(object sender, EventArgs e)
         {
-            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, tryInsertPlace: TryExtractPlaceQueryFromMarkdown(mdStr));
+            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, placeQuery: TryExtractPlaceQueryFromMarkdown(mdStr));
         }
 
         // === 보조 함수들 ===
@@ -179,7 +179,7 @@ namespace App.GaltaFen
         }
 
         // ===== 핵심: 글쓰기 페이지 준비 → 자동작성 =====
-        private async Task AutoComposeIntoNaverAsync(bool insertNotice, bool tryMakeQuotes, bool tryInsertDividers, string tryInsertPlace)
+        private async Task AutoComposeIntoNaverAsync(bool insertNotice, bool tryMakeQuotes, bool tryInsertDividers, string placeQuery)
         {
             // This repeats the theme lookup in ExportHtmlToClipboardAsync; keep the two mappings
             // in step. Like it, it does nothing while the preview core is missing, before Form_Load
@@ -227,7 +227,7 @@ namespace App.GaltaFen
 
             // The steps run strictly in order. Each one waits for its pastes to finish, so the
             // visual order of blocks in the editor matches the plan.
-            var plan = BuildPlan(material, tryMakeQuotes, tryInsertDividers, tryInsertPlace);
+            var plan = BuildPlan(material, tryMakeQuotes, tryInsertDividers, placeQuery);
 
             foreach (var step in plan)
             {
@@ -286,7 +286,7 @@ namespace App.GaltaFen
         }
 
         // MD → 스텝 계획
-        private List<Step> BuildPlan(PostMaterial material, bool tryMakeQuotes, bool tryInsertDividers, string tryInsertPlace)
+        private List<Step> BuildPlan(PostMaterial material, bool tryMakeQuotes, bool tryInsertDividers, string placeQuery)
         {
             var plan = new List<Step>();
             int segCount = material.Segments.Count;
@@ -365,9 +365,9 @@ namespace App.GaltaFen
             }
 
             // 장소 (제일 마지막)
-            if (!string.IsNullOrWhiteSpace(tryInsertPlace))
+            if (!string.IsNullOrWhiteSpace(placeQuery))
             {
-                plan.Add(new Step { Type = Step.Kind.Place, PlaceQuery = tryInsertPlace });
+                plan.Add(new Step { Type = Step.Kind.Place, PlaceQuery = placeQuery });
             }
 
             return plan;
