@@ -118,12 +118,6 @@ namespace App.GaltaFen
             if (webViewNaver.CoreWebView2 == null) await webViewNaver.EnsureCoreWebView2Async();
             webViewNaver.CoreWebView2.Navigate(NAVER_LOGIN);
         }
-        private async void btnNaverWrite_Click(object sender, EventArgs e)
-        {
-            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, placeQuery: TryExtractPlaceQueryFromMarkdown(mdStr));
-        }
-        private async void btnExportHtml_Click(object sender, EventArgs e) { await ExportHtmlToClipboardAsync(); }
-        private void btnImageHelper_Click(object sender, EventArgs e) { ShowImageClipboard(); }
 
         private async void btnAutoCompose_Click(object sender, EventArgs e)
         {
