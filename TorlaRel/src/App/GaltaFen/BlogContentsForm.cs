@@ -118,16 +118,10 @@ namespace App.GaltaFen
             if (webViewNaver.CoreWebView2 == null) await webViewNaver.EnsureCoreWebView2Async();
             webViewNaver.CoreWebView2.Navigate(NAVER_LOGIN);
         }
-        private async void btnNaverWrite_Click(object sender, EventArgs e)
-        {
-            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, tryInsertPlace: TryExtractPlaceQueryFromMarkdown(mdStr));
-        }
-        private async void btnExportHtml_Click(object sender, EventArgs e) { await ExportHtmlToClipboardAsync(); }
-        private void btnImageHelper_Click(object sender, EventArgs e) { ShowImageClipboard(); }
 
         private async void btnAutoCompose_Click(object sender, EventArgs e)
         {
-            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, tryInsertPlace: TryExtractPlaceQueryFromMarkdown(mdStr));
+            await AutoComposeIntoNaverAsync(insertNotice: false, tryMakeQuotes: true, tryInsertDividers: true, placeQuery: TryExtractPlaceQueryFromMarkdown(mdStr));
         }
 
         // === 보조 함수들 ===
@@ -179,7 +173,7 @@ namespace App.GaltaFen
         }
 
         // ===== 핵심: 글쓰기 페이지 준비 → 자동작성 =====
-        private async Task AutoComposeIntoNaverAsync(bool insertNotice, bool tryMakeQuotes, bool tryInsertDividers, string tryInsertPlace)
+        private async Task AutoComposeIntoNaverAsync(bool insertNotice, bool tryMakeQuotes, bool tryInsertDividers, string placeQuery)
         {
             // This repeats the theme lookup in ExportHtmlToClipboardAsync; keep the two mappings
             // in step. Like it, it does nothing while the preview core is missing, before Form_Load
@@ -214,7 +208,7 @@ namespace App.GaltaFen
             // block into the body.
             await Task.Delay(150);
             await SetClipboardTextSafeAsync(material.Title ?? "제목");
-            SendCtrlVOnceStrong();                       // 제목은 한 번만 붙여넣기
+            SendCtrlVOnce();                       // 제목은 한 번만 붙여넣기
             await Task.Delay(400);
             System.Windows.Forms.SendKeys.SendWait("{DOWN}");           // 다운 키 눌려서 본문으로 이동
             await Task.Delay(300);
@@ -227,7 +221,7 @@ namespace App.GaltaFen
 
             // The steps run strictly in order. Each one waits for its pastes to finish, so the
             // visual order of blocks in the editor matches the plan.
-            var plan = BuildPlan(material, tryMakeQuotes, tryInsertDividers, tryInsertPlace);
+            var plan = BuildPlan(material, tryMakeQuotes, tryInsertDividers, placeQuery);
 
             foreach (var step in plan)
             {
@@ -239,7 +233,7 @@ namespace App.GaltaFen
                             // 1) 인용문은 '순수 텍스트'만 넣고 → 서식 버튼으로 '인용' 부여
                             string plain = StripHtmlToPlain(step.Html);
                             await SetClipboardTextSafeAsync(plain);
-                            SendCtrlVOnceStrong();
+                            SendCtrlVOnce();
                             await Task.Delay(120);
                             await ApplyTextFormatAsync("quotation"); // Core: quotation (기본)
                         }
@@ -286,7 +280,7 @@ namespace App.GaltaFen
         }
 
         // MD → 스텝 계획
-        private List<Step> BuildPlan(PostMaterial material, bool tryMakeQuotes, bool tryInsertDividers, string tryInsertPlace)
+        private List<Step> BuildPlan(PostMaterial material, bool tryMakeQuotes, bool tryInsertDividers, string placeQuery)
         {
             var plan = new List<Step>();
             int segCount = material.Segments.Count;
@@ -365,9 +359,9 @@ namespace App.GaltaFen
             }
 
             // 장소 (제일 마지막)
-            if (!string.IsNullOrWhiteSpace(tryInsertPlace))
+            if (!string.IsNullOrWhiteSpace(placeQuery))
             {
-                plan.Add(new Step { Type = Step.Kind.Place, PlaceQuery = tryInsertPlace });
+                plan.Add(new Step { Type = Step.Kind.Place, PlaceQuery = placeQuery });
             }
 
             return plan;
@@ -801,7 +795,7 @@ namespace App.GaltaFen
                 await FocusNaverEditorAsync();
 
                 await Task.Delay(70);
-                SendCtrlVOnceStrong();
+                SendCtrlVOnce();
                 await Task.Delay(150);
             }
             finally { _pasteGate.Release(); }
@@ -839,12 +833,12 @@ namespace App.GaltaFen
                 int before = await GetEditorImageCountAsync();
 
                 // 이미지 전용 클립보드 (PNG + Bitmap)
-                SetClipboardPngOnly(tmp);
+                SetClipboardImageFromFile(tmp);
 
                 await Task.Delay(40);
 
                 // ★ 단 한 번만 Ctrl+V (이중 주입 X)
-                SendCtrlVOnceStrong();
+                SendCtrlVOnce();
 
                 // 이미지 개수 증가 대기
                 var sw = System.Diagnostics.Stopwatch.StartNew();
@@ -877,7 +871,7 @@ namespace App.GaltaFen
         /// either one. copy: true puts the data on the clipboard at once, before the bitmap is
         /// disposed when the using block ends.
         /// </summary>
-        private void SetClipboardPngOnly(string path)
+        private void SetClipboardImageFromFile(string path)
         {
             using (var bmp = (Bitmap)Image.FromFile(path))
             {
@@ -915,7 +909,7 @@ namespace App.GaltaFen
         }
 
         // Ctrl+V 한 번 전송
-        private static void SendCtrlVOnceStrong()
+        private static void SendCtrlVOnce()
         {
             // SendWait blocks until the keystroke has been processed. It goes to the foreground
             // window, so callers activate the form and focus the WebView first.
