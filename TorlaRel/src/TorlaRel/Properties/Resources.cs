@@ -1,4 +1,5 @@
-// Each image is a blank bitmap of the size the designer shows it at.
+// Placeholder art: the program's own images are not in the repository, so Resources hands out a
+// blank image of the size the designer shows each at.
 using System.Drawing;
 
 namespace TorlaRel.Properties
