@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The tab pages of issue 7, each hosted as MainForm.FormPageSetting hosts it.</summary>
+    /// <summary>The main window's tab pages, each hosted as MainForm.FormPageSetting hosts it.</summary>
     public class TabPageTests
     {
         public TabPageTests()
