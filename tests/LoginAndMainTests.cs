@@ -78,6 +78,18 @@ namespace Tests
                 Assert.StartsWith("SESSIONID=", GlobalData.soltaVioCookie);
                 Assert.Equal("4113510300", GlobalData.AreaCode.AreaDetail);
             }
+
+            // 닫기 on the login window of the program's start ends the program.
+            Exception error = null;
+            var program = new Thread(() =>
+            {
+                try { Answering(f => Field<Button>(f, "btnClose").PerformClick(), () => Application.Run(new MainForm())); }
+                catch (Exception ex) { error = ex; }
+            });
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(30000), "the program did not end");
+            Assert.Null(error);
         }
 
         [Fact]

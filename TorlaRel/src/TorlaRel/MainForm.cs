@@ -128,7 +128,8 @@ namespace TorlaRel
             }
             else
             {
-                Application.Exit();
+                // 처음 로그인에서는 메인 창을 띄우는 중이므로, 띄우기가 끝난 뒤 종료한다.
+                this.BeginInvoke(new Action(Application.Exit));
                 return;
             }
 
@@ -569,7 +570,7 @@ namespace TorlaRel
 
                             Process.Start(procInfo);
 
-                            Application.Exit();
+                            this.BeginInvoke(new Action(Application.Exit));
                             return;
                         }
                     }
