@@ -270,6 +270,31 @@ namespace Tests
                 s.Sub.DataClear();
                 Assert.Equal("죄송합니다. 주소를 찾을수 없습니다.", Alert(s.Get<PopupDetailViewer>("ucDetailViewer").btnHeaderDetailFind.PerformClick));
             }
+
+            // An apartment's address is shown with "[name building] " before it; after its find, it is shown once still.
+            using (var kb = new Hosted(new KBSaleAPT()))
+            {
+                kb.Area("서울특별시", "강남구", "역삼동");
+                kb.Search();
+                kb.Click(kb.Get<ObdaroTable>("mainTable"), 0, "ComplexName");
+                kb.Click(kb.Rows, 0, "SaleAdress", true);   // keeps the units of 역삼래미안 101
+            }
+            using (var db = new LiteDAL())
+                db.SetDetailInfoData("SaleAPT", "1168010100", "2501000101", "", "");
+            using (var s = new Hosted(new SaleAPT()))
+            {
+                s.Area("서울특별시", "강남구", "역삼동");
+                s.Search();
+                s.Click(s.Get<ObdaroTable>("mainTable"), 0, "ComplexName");
+                string shown = s.Column("SaleAdress")[0];
+                s.Click(s.Rows, 0, "SaleAdress");
+                s.Click(s.Rows, 0, "SaleAdress", true);
+                s.WaitFor(() => s.Sub.tbModel.Rows.Count > 0);
+                s.Get<PopupDetailViewer>("ucDetailViewer").btnHeaderDetailFind.PerformClick();
+                s.Search();
+                s.Click(s.Get<ObdaroTable>("mainTable"), 0, "ComplexName");
+                Assert.Equal(("2501000101", shown, "1201 호"), (s.Column("articleNo")[0], s.Column("SaleAdress")[0], s.Column("FindDetail")[0]));
+            }
         }
 
         [Fact]

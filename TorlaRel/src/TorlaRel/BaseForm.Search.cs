@@ -603,8 +603,9 @@ namespace TorlaRel
 
             if (IsNaver)
             {
-                string complexNo = JsonConvert.DeserializeObject<ArticleList>(jsonData).ComplexNo ?? string.Empty;
-                Task.Factory.StartNew(() => ArticleDataSerch(articleNo, title, complexNo));
+                // The listing's own address: the shown one carries the "[name building] " prefix.
+                ArticleList item = JsonConvert.DeserializeObject<ArticleList>(jsonData);
+                Task.Factory.StartNew(() => ArticleDataSerch(articleNo, item.detailAddress ?? string.Empty, item.ComplexNo ?? string.Empty));
                 return;
             }
 
